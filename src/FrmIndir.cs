@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Net;
 using System.IO;
 using System.Drawing;
+using Enflasyon;
 
 public class FrmIndir : Form
 {

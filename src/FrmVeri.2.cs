@@ -6,6 +6,7 @@ using System.Management;
 using System.Text;
 using System.Windows.Forms;
 
+namespace Enflasyon {
 public partial class FrmVeri : Form
 {
     /// <summary>
@@ -990,4 +991,5 @@ public partial class FrmVeri : Form
             //Pnl_Genel
             this.Pnl_Genel.Controls.Add(this.LblAktif_Genel);
     }
+}
 }

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
+namespace Enflasyon {
 public partial class FrmVeri : Form
 {
     /// <summary>
@@ -1153,4 +1154,5 @@ public partial class FrmVeri : Form
         Pnl_AmortDetay.Location = new System.Drawing.Point(3, 3);
         Pnl_AmortDetay.Name = "Pnl_AmortDetay";
     }
+}
 }

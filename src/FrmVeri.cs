@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.IO.Compression;
 
+namespace Enflasyon {
 public partial class FrmVeri : Form
 {
     public FrmVeri(Form F, string Dosya)
@@ -604,4 +605,5 @@ public partial class FrmVeri : Form
         }
         base.Dispose(disposing);
     }
+}
 }

@@ -1,0 +1,7 @@
+using System.Windows.Forms;
+
+public class MaliTablo
+{
+    public static int KolonÖğren(ComboBox Çeyrek, ComboBox Yil, bool Cari) { return 0; }
+    public static string[] BilançoHesapAdlari(bool Kisa, bool Gruplar) { return new string[0]; }
+}
