@@ -10,6 +10,10 @@ public partial class Enf_Düz
         public double[] Rakam;
         public _Tenzil Tenzil;
     }
+    public static _Atik YeniAtik()
+    {
+        return new _Atik { Rakam = new double[6] };
+    }
     [Serializable]
     public struct _Amort { public DateTime Iktisap; }
     [Serializable]

@@ -8,4 +8,8 @@ public partial class Enf_Düz
         public double[] Rakam;
         public int Yöntem;
     }
+    public static _Stok YeniStok()
+    {
+        return new _Stok { Rakam = new double[5] };
+    }
 }

@@ -3,7 +3,7 @@ using System;
 public partial class Enf_Düz
 {
     [Serializable]
-    public struct _BlHs
+    public partial struct _BlHs
     {
         public string Hs;
         public double[] Rakam;

@@ -5,6 +5,22 @@ namespace Enflasyon {
 // Amortismana tabi iktisadi kıymetler (ATİK)
 public partial class FrmVeri
 {
+    private void AtikEkrani()
+    {
+    }
+
+    private void AmortEkrani()
+    {
+    }
+
+    private void AtikListesi()
+    {
+    }
+
+    private void AtikListesiniAl()
+    {
+    }
+
     private void VSc_Dem_ValueChanged(object sender, EventArgs e)
     {
     }

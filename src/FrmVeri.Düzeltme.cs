@@ -8,6 +8,11 @@ public partial class FrmVeri
     private int Aşama;
     private int DnmKonum;
     private double BasitOrtKatSayisi = 1;
+    private int AktifHs = -1;
+
+    private void ÖzetiYaz(double DetayToplami, double YeniDeğer)
+    {
+    }
 
     private double ÖzelKatsayiÖğren(DateTime Tarih, int YDTip)
     {

@@ -5,6 +5,10 @@ namespace Enflasyon {
 // Stoklar ve R.O.F.M.
 public partial class FrmVeri
 {
+    private void StokEkrani()
+    {
+    }
+
     private void VSc_Stok_ValueChanged(object sender, EventArgs e)
     {
     }
