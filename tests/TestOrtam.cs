@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Xunit;
+
+// Formlar ve Ana.* gibi ortak durum nedeniyle testler sırayla çalışır.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Testlerde modal mesaj kutularını (Genel.Uyar / MessageBox.Show) kapatır ve metinlerini toplar.
+public static class TestOrtam
+{
+    public static List<string> Mesajlar = new List<string>();
+    static Timer Saat;
+
+    public static void MesajlariKapat(DialogResult Cevap = DialogResult.OK)
+    {
+        Mesajlar.Clear();
+        if (Saat != null) Saat.Dispose();
+        Saat = new Timer { Interval = 50 };
+        Saat.Tick += (s, e) =>
+        {
+            foreach (Form F in new List<Form>(Application.OpenForms.Cast()))
+                if (F.GetType().Name == "MessageBoxForm")
+                {
+                    Mesajlar.Add((string)F.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(F));
+                    F.DialogResult = Cevap;
+                    F.Close();
+                }
+        };
+        Saat.Start();
+    }
+
+    static IEnumerable<Form> Cast(this FormCollection C) { foreach (Form F in C) yield return F; }
+}
