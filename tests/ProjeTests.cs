@@ -26,27 +26,7 @@ public class ProjeTests
         return F;
     }
 
-    static string GeçiciDosya(string Ad) => Path.Combine(Path.GetTempPath(), "h3b_" + Ad + ".Enz");
-
-    // Açılan uyarı kutusunu kapatır ve metnini verir (Genel.Uyar modal bekler)
-    static string UyarıyıKapat(Action Iş)
-    {
-        string Metin = null;
-        var T = new Timer { Interval = 200 };
-        T.Tick += (s, e) =>
-        {
-            foreach (Form F in Application.OpenForms.Cast<Form>().ToArray())
-                if (F.GetType().Name.Contains("MessageBox"))
-                {
-                    Metin = string.Join(" ", F.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Select(A => A.GetValue(F)).OfType<string>());
-                    F.Close();
-                }
-        };
-        T.Start();
-        Iş();
-        T.Stop();
-        return Metin;
-    }
+    static string GeçiciDosya(string Ad) => Path.Combine(Path.GetTempPath(), "ProjeTest_" + Ad + ".Enz");
 
     [Theory]
     [InlineData("153", true, false)]
@@ -149,8 +129,9 @@ public class ProjeTests
         Ana.Bilgi = new Ana._Bilgi { Unvan = "Eski" };
         Enf_Düz._BlHs[] Hs = null;
         DateTime[] Tarih = null;
-        string Mesaj = UyarıyıKapat(() => Enf_Düz.EnflasyonBilançolariniOku(Dosya, ref Hs, ref Tarih));
-        Assert.Contains(Beklenen, Mesaj);
+        TestOrtam.MesajlariKapat();
+        Enf_Düz.EnflasyonBilançolariniOku(Dosya, ref Hs, ref Tarih);
+        Assert.Contains(Beklenen, Assert.Single(TestOrtam.Mesajlar));
         Assert.Equal(Enf_Düz.Bl_HesapBilgileri().Length, Hs.Length);
         Assert.Equal(MaliTablo.KolonSayisi, Tarih.Length);
         Assert.Equal("", Ana.Bilgi.Unvan);   // yeni projenin varsayılanları
