@@ -27,6 +27,7 @@ public partial class FrmVeri : Form
             Ana.ProjeVarsayilanBilgileri();
         }
         FGiriş = F;
+        Uc_Mizandan.Aktarildi = MizandanAktarildi;
     }
 
     private Yardim Yrd = new Yardim();
@@ -132,6 +133,23 @@ public partial class FrmVeri : Form
             Rk[i, 0] = Ana.BlHs[i].Rakam[Kn];
         }
         Bl.RakamlariAktar(Hs, Rk);
+    }
+
+    private void MizandanAktarildi(object sender, EventArgs e)
+    {
+        int Kn = MaliTablo.KolonÖğren(CmbÇeyrek, CmbYil, true);
+        for (int i = 0; i < Ana.BlHs.Length; i++)
+        {
+            double R;
+            Uc_Mizandan.AnaHesap.TryGetValue(Ana.BlHs[i].Hs, out R);
+            Ana.BlHs[i].Rakam[Kn] = R;
+        }
+        Bl.Unvan = Ana.Bilgi.Unvan;
+        Bl.VKN = Ana.Bilgi.VergiNo;
+        Bl.ÜstLabeliTasarla();
+        Bl_BilgileriAktar();
+        DetaylariAktar();
+        Kaydet_Hazirla();
     }
 
     //===========================

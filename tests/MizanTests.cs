@@ -1,0 +1,62 @@
+using System.IO;
+using Xunit;
+
+public class MizanTests
+{
+    const string Mizan =
+        "100\tKASA\t10.000,00\t2.500,00\t7.500,00\t0,00\n" +
+        "153\tTİCARİ MALLAR\t\t\t\t\n" +
+        "153.01\tUn\t4.000,00\t1.000,00\t3.000,00\t0,00\n" +
+        "153.02\tŞeker\t2.000,00\t0,00\t2.000,00\t0,00\n" +
+        "253\tTESİS MAKİNE\t50.000,00\t0,00\t50.000,00\t0,00\n" +
+        "253.01\tPres\t30.000,00\t0,00\t30.000,00\t0,00\n" +
+        "253.02\tTorna\t20.000,00\t0,00\t20.000,00\t0,00\n" +
+        "320.01    Satıcı A    0,00    4.000,00    0,00    4.000,00\n" +
+        "Toplam\t\t66.000,00\t7.500,00";
+
+    [Fact]
+    public void YapiştirilanMizan_AnaHesapBakiyeleriVeAltHesaplar()
+    {
+        Assert.True(Uc_Mizandan.MizanOku(Mizan));
+        Assert.Equal(7500, Uc_Mizandan.AnaHesap["100"]);
+        Assert.Equal(5000, Uc_Mizandan.AnaHesap["153"]);      // ana satırda rakam yok: alt hesapların toplamı
+        Assert.Equal(50000, Uc_Mizandan.AnaHesap["253"]);
+        Assert.Equal(4000, Uc_Mizandan.AnaHesap["320"]);      // boşluklarla ayrılmış satır
+        Assert.Equal(new[] { "153.01", "153.02", "253.01", "253.02", "320.01" }, System.Array.ConvertAll(Uc_Mizandan.AltHesap, A => A.HesapKodu));
+        Assert.Equal("Şeker", Uc_Mizandan.AltHesap[1].HesapAdi);
+        Assert.Equal(3000, Uc_Mizandan.AltHesap[0].Bakiye_Rakam);
+    }
+
+    [Theory]
+    [InlineData("", "Aktarılacak mizan bulunamadı")]
+    [InlineData("Hesap Adı\tBorç\nKasa\t100,00", "hesap kodu bulunamadı")]
+    public void HataliGirdi_MesajVerir(string Metin, string Mesaj)
+    {
+        TestOrtam.MesajlariKapat();
+        Assert.False(Uc_Mizandan.Aktar(Metin, "Yapıştırılan metinde"));
+        Assert.Contains(Mesaj, TestOrtam.Mesajlar[0]);
+    }
+
+    [Fact]
+    public void EDefter_BakiyelerVeFirmaBilgisi()
+    {
+        Uc_Mizandan.EDefterdenAktar(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Veri", "edefter.xml"));
+        Assert.Equal(3799.5, Uc_Mizandan.AnaHesap["100"]);
+        Assert.Equal(4200.5, Uc_Mizandan.AnaHesap["153"]);
+        Assert.Equal(8000, Uc_Mizandan.AnaHesap["500"]);
+        Assert.Equal(2, Uc_Mizandan.AltHesap.Length);
+        Assert.Equal("1234567890", Ana.Bilgi.VergiNo);
+        Assert.Equal("Örnek Ticaret A.Ş.", Ana.Bilgi.Unvan);
+        Assert.Contains("153 TİCARİ MALLAR", e_Defter.HesapListeleri(""));
+    }
+
+    [Fact]
+    public void EDefterOlmayanDosya_MesajVerir()
+    {
+        TestOrtam.MesajlariKapat();
+        string Dosya = Path.GetTempFileName();
+        File.WriteAllText(Dosya, "<a><b/></a>");
+        Uc_Mizandan.EDefterdenAktar(Dosya);
+        Assert.Contains("e-Defter (yevmiye) dosyası değil", TestOrtam.Mesajlar[0]);
+    }
+}
