@@ -533,6 +533,7 @@ namespace Enflasyon
             {
               No++;
               S[No].Tip = 2;                    // Alt südrümü Satırı...
+              S[No].Aktif = St.Aktif;
               S[No].Metin = St.Kivrim[k].Hesap;
               S[No].Rakam_A = St.Kivrim[k].Rakam;
             }
@@ -678,6 +679,7 @@ namespace Enflasyon
     }
     public void WordeAktar(_Olay Konu, Ex_Süreç Süreç)
     {
+      Olay = Konu;
       Süreç.Metin = "Word başlatılıyor...";
       AltAktif = false;
       SatirlariÖğren();
@@ -788,6 +790,7 @@ namespace Enflasyon
     }
     public void ExceleAktarOrtak(_Olay Konu, Ex_Süreç Süreç)
     {
+      Olay = Konu;
       AltAktif = false;
       SatirlariÖğren();
       Süreç.Metin = "Excel başlatılıyor...";
