@@ -500,7 +500,7 @@ internal class Lst_Dosya : Panel
 
         if (!Ad.EndsWith(":\\") && new DirectoryInfo(Ad).LastWriteTime.Year > 1900)
         {
-            string Tarih = new DirectoryInfo(Ad).LastWriteTime.ToString("dd.MM.yyyy hh:mm");
+            string Tarih = new DirectoryInfo(Ad).LastWriteTime.ToString("dd.MM.yyyy HH:mm");
             FrcFnt = System.Drawing.Brushes.Black;
             Ciz.DrawString(Tarih , Yazi, FrcFnt, P.Width - 120, 2);
         }
