@@ -545,7 +545,6 @@ public partial class FrmVeri : Form
         EkraniTasarla_Önce();
         EkraniTasarla_Düzeltme();
         EkraniTasarla_Sonra();
-        MnÖncesi.PerformClick();
         Pnl_Mn1.Visible = true;
     }
 

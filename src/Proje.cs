@@ -44,14 +44,7 @@ public class Proje
     {
         if (!KaydetSorusuAktif) return;
         if (MessageBox.Show("Projede kaydedilmemiş değişiklikler var.\n\nKaydetmek ister misiniz?", "Enflasyon Düzeltmesi", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-        {
-            if (string.IsNullOrEmpty(AktifDosya)) AktifDosya = Genel.KaydedilecekDosyaAdiÖğren("Enflasyon");
-            if (!string.IsNullOrEmpty(AktifDosya))
-            {
-                Ana.Proje_Kaydet(AktifDosya);
-                Listele.Kaydet(AktifDosya);
-            }
-        }
+            Ana.Proje_Kaydet(AktifDosya);     // adsız projede dosya adı sorulur, kaydedilen listeye girer
         KaydetSorusuAktif = false;
     }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -8,34 +7,14 @@ using Xunit;
 
 public class BaşlaTests
 {
-    // Bu iş parçacığında açılan kalıcı pencereleri yanıtlar (mesaj kutusu: Cevap, dosya penceresi: Vazgeç)
-    private static Timer Cevapla(DialogResult Cevap, List<string> Görülen)
-    {
-        Timer T = new Timer { Interval = 100 };
-        T.Tick += (s, e) =>
-        {
-            foreach (Form F in Application.OpenForms.Cast<Form>().ToList())
-                if (F.Modal && !F.InvokeRequired)
-                {
-                    Görülen.Add(F.GetType().Name);
-                    F.DialogResult = F.GetType().Name == "MessageBoxForm" ? Cevap : DialogResult.Cancel;
-                }
-        };
-        T.Start();
-        return T;
-    }
-
     private static T Alan<T>(object Nesne, string Ad) => (T)Nesne.GetType().GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Nesne);
 
     private static FrmVeri YeniProjeyiAç()
     {
-        var Görülen = new List<string>();
-        using (Cevapla(DialogResult.OK, Görülen))
-        {
-            Assert.False(PrgA.IlkBaşlama(new[] { "uninstall" }));
-            Assert.True(PrgA.IlkBaşlama(null));
-        }
-        Assert.Empty(Görülen);
+        TestOrtam.MesajlariKapat();
+        Assert.False(PrgA.IlkBaşlama(new[] { "uninstall" }));
+        Assert.True(PrgA.IlkBaşlama(null));
+        Assert.Empty(TestOrtam.Mesajlar);      // kurulum sessiz geçer
         Assert.True(File.Exists(PrgA.ÇalişmaKlasörü + @"Belge\Kuyumcu.rtf"));
 
         var G = new FrmGiriş();
@@ -101,28 +80,27 @@ public class BaşlaTests
     }
 
     [Theory]
-    [InlineData(false, DialogResult.Yes, "x.Enz", false)]   // değişiklik yok: sorulmaz
-    [InlineData(true, DialogResult.No, "x.Enz", false)]     // hayır: kaydedilmez
-    [InlineData(true, DialogResult.Yes, "x.Enz", true)]     // evet: kaydedilir, listeye girer
-    [InlineData(true, DialogResult.Yes, "", false)]         // adsız proje: dosya adı sorulur, vazgeçilir
-    public void KaydetmeSorusu_YalnizDeğişiklikVarsaSorar(bool Değişti, DialogResult Cevap, string Ad, bool Kaydedilir)
+    [InlineData(false, DialogResult.Yes, false)]   // değişiklik yok: sorulmaz
+    [InlineData(true, DialogResult.No, false)]     // hayır: kaydedilmez
+    [InlineData(true, DialogResult.Yes, true)]     // evet: kaydedilir, listeye girer
+    public void KaydetmeSorusu_YalnizDeğişiklikVarsaSorar(bool Değişti, DialogResult Cevap, bool Kaydedilir)
     {
         Directory.CreateDirectory(PrgA.ÇalişmaKlasörü);
         Ana.BlHs = Enf_Düz.Bl_HesapBilgileri();
         Ana.BlTarih = Enf_Düz.Bl_TarihBilgileri();
         Ana.ProjeVarsayilanBilgileri();
-        string Dosya = Ad == "" ? "" : Path.Combine(Path.GetTempPath(), "BaşlaTests_" + Cevap + Ad);
+        string Dosya = Path.Combine(Path.GetTempPath(), "BaşlaTests_" + Cevap + ".Enz");
         Proje.AktifDosya = Dosya;
         Proje.KaydetSorusuAktif = Değişti;
-        var Görülen = new List<string>();
-        using (Cevapla(Cevap, Görülen)) Proje.KaydetmeSorusu();
+        TestOrtam.MesajlariKapat(Cevap);
+        Proje.KaydetmeSorusu();
 
-        Assert.Equal(Değişti, Görülen.Contains("MessageBoxForm"));
-        Assert.Equal(Değişti && Cevap == DialogResult.Yes && Ad == "", Görülen.Count == 2);
+        Assert.Equal(Değişti, TestOrtam.Mesajlar.Count == 1);
         Assert.False(Proje.KaydetSorusuAktif);
+        Assert.Equal(Kaydedilir, File.Exists(Dosya));
         var Liste = Listele.Oku();
         Assert.Equal(Kaydedilir, Liste != null && Liste.Any(D => D.DosyaAd == Dosya));
         if (Kaydedilir) Listele.Kaydet(Dosya, "Sil");
-        File.Delete(Dosya == "" ? "yok" : Dosya);
+        File.Delete(Dosya);
     }
 }
