@@ -39,14 +39,14 @@ internal class Harici_Belge
             }
             catch { }
         }
-        else Process.Start(YerelDosya);
+        else Genel.AdresiAç(YerelDosya);
     }
 
     private static void Yükleme_Bitti(object sender, AsyncCompletedEventArgs e)
     {
-        if (Genel.DosyaVar(YerelDosya))
+        if (e.Error == null && Genel.DosyaVar(YerelDosya))   // başarısız indirme boş bir dosya bırakır
         { 
-            Process.Start(YerelDosya);
+            Genel.AdresiAç(YerelDosya);
         }
         else
             Genel.Uyar(Belge + " isimli dosya indirilemedi!" + "\n\n" + "İnternet bağlantınızın en azından bir seferlik sorunsuz olması gerekir.", "Hata");
@@ -64,7 +64,7 @@ internal class Harici_Program
     public static void Program(string Program, string Parametre = "")
     {
         Cursor.Current = Cursors.WaitCursor;
-        string YerelDosya = KökÖğren() + Program + "\\" + Program + ".Exe";
+        string YerelDosya = KökÖğren() + Program + "\\" + Program + ".exe";
         if (string.IsNullOrEmpty(Parametre)) Parametre = " -|dradeto|";
 
         WebClient Sunucu = new WebClient();

@@ -78,7 +78,7 @@ public class FrmHakkinda : Form
     void PicLogo_MouseClick(object sender, MouseEventArgs e)
     {
         // The cursor doubles as the hit-test result from MouseMove.
-        if (PicLogo.Cursor == Cursors.Hand) System.Diagnostics.Process.Start(Dradeto_Adres.Url);
+        if (PicLogo.Cursor == Cursors.Hand) Genel.AdresiAç(Dradeto_Adres.Url);
     }
     void Lbl_Lisans_Click(object sender, EventArgs e)
     {
@@ -86,7 +86,7 @@ public class FrmHakkinda : Form
     }
     void Lbl_Abone_Click(object sender, EventArgs e)
     {
-        System.Diagnostics.Process.Start(Dradeto_Adres.Url + "rent?Id=" + PrgA.Abone.User_Id + "&CId=" + Secret.BasitŞifrele(PrgA.Abone.User_Id.ToString(), "+"));
+        Genel.AdresiAç(Dradeto_Adres.Url + "rent?Id=" + PrgA.Abone.User_Id + "&CId=" + Secret.BasitŞifrele(PrgA.Abone.User_Id.ToString(), "+"));
     }
     /// <summary>
     /// Losing focus closes the dialog, so it behaves like a popup.
@@ -97,7 +97,7 @@ public class FrmHakkinda : Form
     }
     void Lbl_Profil_Click(object sender, EventArgs e)
     {
-        System.Diagnostics.Process.Start(Dradeto_Adres.Url + "edit-profile?Id=" + PrgA.Abone.User_Id + "&CId=" + Secret.BasitŞifrele(PrgA.Abone.User_Id.ToString(), "+"));
+        Genel.AdresiAç(Dradeto_Adres.Url + "edit-profile?Id=" + PrgA.Abone.User_Id + "&CId=" + Secret.BasitŞifrele(PrgA.Abone.User_Id.ToString(), "+"));
     }
     void FrmHakkinda_MouseMove(object sender, MouseEventArgs e)
     {

@@ -431,7 +431,7 @@ public partial class FrmVeri : Form
     private void MnGeriBildirim_Click(object sender, EventArgs e)
     {
         string Adres = Dradeto_Adres.GeriBildirimMailAdres;
-        Process.Start("mailto:" + Adres + "?Subject=Enflasyon Düzeltmesi Programı Hakkında");
+        Genel.AdresiAç("mailto:" + Adres + "?Subject=Enflasyon Düzeltmesi Programı Hakkında");
     }
 
     private void MnYIÜFE_Click(object sender, EventArgs e)
@@ -441,7 +441,7 @@ public partial class FrmVeri : Form
 
     private void MnLisanslama_Click(object sender, EventArgs e)
     {
-        Process.Start(Dradeto_Adres.UrlDosya + "pdf/lisans_enflasyon.pdf");
+        Genel.AdresiAç(Dradeto_Adres.UrlDosya + "pdf/lisans_enflasyon.pdf");
     }
 
     private void Lbl_Excelden_Click(object sender, EventArgs e)
@@ -476,7 +476,7 @@ public partial class FrmVeri : Form
 
     private void MnFilm_MouseDown(object sender, MouseEventArgs e)
     {
-        Process.Start(Dradeto_Adres.UrlFilm + "Enflasyon");
+        Genel.AdresiAç(Dradeto_Adres.UrlFilm + "Enflasyon");
     }
 
     private void BtnMercek_Click(object sender, EventArgs e)
@@ -486,7 +486,7 @@ public partial class FrmVeri : Form
 
     private void Lbl_EnfJust_Click(object sender, EventArgs e)
     {
-        Process.Start(Dradeto_Adres.Url + "prog-details/EnfJust");
+        Genel.AdresiAç(Dradeto_Adres.Url + "prog-details/EnfJust");
     }
 
     //==============

@@ -840,6 +840,12 @@ class Genel
 
         return Durum;
     }
+    public static void AdresiAç(string Adres)
+    {
+        // Mono, Linux'ta bir adresi / belgeyi açacak programı kendisi aramıyor: o zaman xdg-open'a verilir.
+        try { Process.Start(Adres); }
+        catch (System.ComponentModel.Win32Exception) { Process.Start("xdg-open", "\"" + Adres.Replace('\\', '/') + "\""); }
+    }
     public static bool isNumeric(string Değer)
     {
         double Sonuc = 0;

@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+// Sitenin yerine geçen sunucu (stubs/Site) her test için 127.0.0.1'de boş bir kapıda açılır, sonra kapanır.
+public class SiteTests : IDisposable
+{
+    readonly Sunucu Site;
+    readonly string Günlük = Path.GetTempFileName();
+    static readonly string Dosyalar = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dosyalar", "assets");
+    static readonly string AppData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+
+    public SiteTests()
+    {
+        var Boş = new TcpListener(IPAddress.Loopback, 0);
+        Boş.Start();
+        int Port = ((IPEndPoint)Boş.LocalEndpoint).Port;
+        Boş.Stop();
+        Site = new Sunucu(Port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dosyalar"));
+        Environment.SetEnvironmentVariable("ENFLASYON_SITE", "http://127.0.0.1:" + Port + "/");
+        Environment.SetEnvironmentVariable("ACILANLAR_LOG", Günlük);
+        typeof(Dradeto_Adres).TypeInitializer.Invoke(null, null);
+    }
+
+    public void Dispose() { Site.Durdur(); File.Delete(Günlük); }
+
+    [Theory]
+    [InlineData("aynı", false)]
+    [InlineData("değişmiş", true)]
+    [InlineData("sunucusuz", true)]
+    public void GüncelDeğil_YerelDosyayiSitedekiMd5İleKarşilaştirir(string Durum, bool Beklenen)
+    {
+        string Kaynak = Path.Combine(Dosyalar, "program", "dradeto_tools", "yavru", "yiufe.hlp");
+        string Uzak = Dradeto_Adres.UrlKök + "Dradeto_Tools/Yavru/YIUfe.Hlp";
+        string Yerel = Path.GetTempFileName();
+        File.Copy(Kaynak, Yerel, true);
+        if (Durum == "değişmiş") File.AppendAllText(Yerel, "2026-04\t1.00\n");
+        if (Durum == "sunucusuz") Site.Durdur();
+
+        Assert.Equal(Durum == "sunucusuz" ? "" : Genel.HashHesapla(Kaynak, "Md5"), Genel.UzakMd5Öğren(Uzak));
+        Assert.Equal(Beklenen, Genel.GüncelDeğil(Yerel, Uzak));
+    }
+
+    [Fact]
+    public void HariciBelge_İndirilirVeGöstericiyeVerilir()
+    {
+        string Yerel = AppData + @"\Dradeto\Dradeto_Tools\Belge\Pdf\uyelik_sozlesme.pdf";
+        Genel.DosyaSil(Yerel);
+        SynchronizationContext.SetSynchronizationContext(null);   // indirme bitişi iş parçacığı havuzunda gelir
+
+        Harici_Belge.Dosya("uyelik_sozlesme.pdf", "Pdf");
+
+        for (int i = 0; i < 100 && !(File.Exists(Günlük) && File.ReadAllText(Günlük).Contains("uyelik_sozlesme.pdf")); i++) Thread.Sleep(100);
+        Assert.StartsWith("xdg-open ", File.ReadAllText(Günlük));
+        Assert.Equal(File.ReadAllBytes(Path.Combine(Dosyalar, "belge", "pdf", "uyelik_sozlesme.pdf")), File.ReadAllBytes(Yerel));
+    }
+
+    [Fact]
+    public void FrmIndir_EndeksDosyasiniYerineİndirir()
+    {
+        string Yerel = AppData + @"\Dradeto\Dradeto_Tools\Yavru\Endeks\Veri\YIUfe.Mrb";
+        Genel.DosyaSil(Yerel);
+
+        using (var F = new FrmIndir("Endeks Dosyası", false)) F.ShowDialog();
+
+        Assert.Equal(File.ReadAllText(Path.Combine(Dosyalar, "program", "dradeto_tools", "yavru", "yiufe.hlp")), File.ReadAllText(Yerel));
+    }
+}
