@@ -371,6 +371,7 @@ public class Amortisman_Hesap
                 {
                     sayac += 1;
                     Cvp[sayac].Dönem = Gelen[i].Dönem;
+                    Cvp[sayac].Tarih = Gelen[i].Tarih;
                     Cvp[sayac].Toplam = Gelen[i].Toplam;
                     Cvp[sayac].Gider = Gelen[i].Gider;
                     Cvp[sayac].Kist = Gelen[i].Kist;
@@ -409,6 +410,7 @@ public class Amortisman_Hesap
             {
                 Sayac += 1;
                 Cvp[Sayac].Dönem = Gelen[i].Dönem;
+                Cvp[Sayac].Tarih = Gelen[i].Tarih;
                 Cvp[Sayac].Toplam = Gelen[i].Toplam;
                 Cvp[Sayac].Gider = Gelen[i].Gider;
                 Cvp[Sayac].Kist = Gelen[i].Kist;

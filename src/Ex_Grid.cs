@@ -26,19 +26,18 @@ public class Ex_Grid : DataGridView
     }
 
     /// <summary>
-    /// In read-only mode the last row of Veri is left out, so a source with N rows shows N-1 rows.
+    /// Every row of Veri is shown; an editable grid keeps its new-row placeholder after them.
     /// Every row is routed through DeğerFormatla, so each column's Tag decides how the cell is
     /// written.
     /// </summary>
     public void VerileriGöster(string[,] Veri)
     {
         var x = Veri.GetLength(0);
-        if (ReadOnly) x--;
         var Sütun = Veri.GetLength(1);
 
         Rows.Clear();
         if (x > 0) {
-            RowCount = x;
+            RowCount = ReadOnly ? x : x + 1;
             for (int Satir = 0; Satir < x; Satir++)
             {
                 for (int Kolon = 0; Kolon < Sütun; Kolon++)
@@ -563,10 +562,11 @@ public class Ex_Grid : DataGridView
             }
         }
 
-        // A read-only grid switches to full-row selection and fixed sizes. Both modes get
-        // alternating row colours.
+        // A read-only grid switches to full-row selection and fixed sizes, with no new-row
+        // placeholder. Both modes get alternating row colours.
         if (ReadOnly)
         {
+            AllowUserToAddRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             AlternatingRowsDefaultCellStyle.BackColor = Color.LightCyan;
             ForeColor = Color.DarkBlue;
@@ -775,7 +775,6 @@ public class Ex_Grid : DataGridView
     {
         if (System.Windows.Forms.Application.ProductName != "EnfJust")
         {
-            System.Windows.Forms.MessageBox.Show("Burada");
             if (SelectedRows.Count > 0)
             {
                 // When every row is selected or only one row exists, the whole grid is cleared.

@@ -162,10 +162,9 @@ class Genel
         if (string.IsNullOrEmpty(Gelen)) return 0;
         else
         {
-            // Scientific notation such as "1,5E-10" is kept whole when "E-" comes after the fifth
-            // character and the text parses. Otherwise the letter would be stripped along with the
-            // exponent.
-            if (Gelen.IndexOf("E-") > 4 && isNumeric(Gelen)) return Convert.ToDouble(Gelen);
+            // Scientific notation such as "1,5E-10" is kept whole when "E-" comes after a digit and
+            // the text parses. Otherwise the letter would be stripped along with the exponent.
+            if (Gelen.IndexOf("E-") > 0 && isNumeric(Gelen)) return Convert.ToDouble(Gelen);
             else
             {
                 string UMode = "";
@@ -392,8 +391,8 @@ class Genel
         // These tables hold the first day of each Ramazan Bayramı (three days long) and Kurban
         // Bayramı (four days long). A date outside the listed years never gets a religious
         // holiday.
-        string[] Dizi1 = new string[] { "01.03.2028", "12.03.2027", "22.03.2026", "01.04.2025", "11.04.2024", "22.04.2023", "02.05.2022", "13.05.2021", "24.05.2020", "05.06.2019", "15.06.2018", "25.06.2017", "05.07.2016", "17.07.2015", "28.07.2014", "08.08.2013", "19.08.2012", "30.08.2011", "09.09.2010", "20.09.2009", "30.09.2008", "12.10.2007", "23.10.2006", "03.11.2005", "14.11.2004" };
-        string[] Dizi2 = new string[] { "8.05.2028", "19.05.2027", "29.05.2026", "08.06.2025", "18.06.2024", "29.06.2023", "09.07.2022", "20.07.2021", "31.07.2020", "11.08.2019", "21.08.2018", "01.09.2017", "12.09.2016", "24.09.2015", "04.10.2014", "15.10.2013", "25.10.2012", "06.11.2011", "16.11.2010", "27.11.2009", "08.12.2008", "20.12.2007", "31.12.2006", "10.01.2006", "20.01.2005", "01.02.2004" };
+        string[] Dizi1 = new string[] { "26.02.2028", "09.03.2027", "20.03.2026", "30.03.2025", "10.04.2024", "21.04.2023", "02.05.2022", "13.05.2021", "24.05.2020", "05.06.2019", "15.06.2018", "25.06.2017", "05.07.2016", "17.07.2015", "28.07.2014", "08.08.2013", "19.08.2012", "30.08.2011", "09.09.2010", "20.09.2009", "30.09.2008", "12.10.2007", "23.10.2006", "03.11.2005", "14.11.2004" };
+        string[] Dizi2 = new string[] { "05.05.2028", "16.05.2027", "27.05.2026", "06.06.2025", "16.06.2024", "28.06.2023", "09.07.2022", "20.07.2021", "31.07.2020", "11.08.2019", "21.08.2018", "01.09.2017", "12.09.2016", "24.09.2015", "04.10.2014", "15.10.2013", "25.10.2012", "06.11.2011", "16.11.2010", "27.11.2009", "08.12.2008", "20.12.2007", "31.12.2006", "10.01.2006", "20.01.2005", "01.02.2004" };
 
         // Fixed national holidays are checked first, so a day that falls on both returns the
         // national name.
