@@ -244,29 +244,29 @@ namespace Microsoft.Office.Interop.Excel
 
         // An array fills the range from its corner (a 1-D array is one row); cells past the array get
         // #N/A as in Excel. A single value goes into every cell. Reading gives a 1-based object[,].
-        public object Value
+        // dynamic, as the real object model's object results are seen from C# (embedded interop types).
+        public dynamic Value { get { return Get(); } set { Set((object)value); } }
+        public dynamic Value2 { get { return Get(); } set { Set((object)value); } }
+
+        object Get()
         {
-            get
-            {
-                if (Count == 1) { object V; Sheet.Cells_.TryGetValue((R1, C1), out V); return V; }
-                var A = (object[,])Array.CreateInstance(typeof(object), new[] { R2 - R1 + 1, C2 - C1 + 1 }, new[] { 1, 1 });
-                for (int r = R1; r <= R2; r++) for (int c = C1; c <= C2; c++) { object V; Sheet.Cells_.TryGetValue((r, c), out V); A[r - R1 + 1, c - C1 + 1] = V; }
-                return A;
-            }
-            set
-            {
-                var A = value as Array;
-                for (int r = R1; r <= R2; r++)
-                    for (int c = C1; c <= C2; c++)
-                    {
-                        object V = value;
-                        if (A != null && A.Rank == 2) V = r - R1 < A.GetLength(0) && c - C1 < A.GetLength(1) ? A.GetValue(r - R1 + A.GetLowerBound(0), c - C1 + A.GetLowerBound(1)) : "#N/A";
-                        else if (A != null) V = c - C1 < A.Length ? A.GetValue(c - C1 + A.GetLowerBound(0)) : "#N/A";
-                        if (V == null) Sheet.Cells_.Remove((r, c)); else Sheet.Cells_[(r, c)] = V;
-                    }
-            }
+            if (Count == 1) { object V; Sheet.Cells_.TryGetValue((R1, C1), out V); return V; }
+            var A = (object[,])Array.CreateInstance(typeof(object), new[] { R2 - R1 + 1, C2 - C1 + 1 }, new[] { 1, 1 });
+            for (int r = R1; r <= R2; r++) for (int c = C1; c <= C2; c++) { object V; Sheet.Cells_.TryGetValue((r, c), out V); A[r - R1 + 1, c - C1 + 1] = V; }
+            return A;
         }
-        public object Value2 { get { return Value; } set { Value = value; } }
+        void Set(object value)
+        {
+            var A = value as Array;
+            for (int r = R1; r <= R2; r++)
+                for (int c = C1; c <= C2; c++)
+                {
+                    object V = value;
+                    if (A != null && A.Rank == 2) V = r - R1 < A.GetLength(0) && c - C1 < A.GetLength(1) ? A.GetValue(r - R1 + A.GetLowerBound(0), c - C1 + A.GetLowerBound(1)) : "#N/A";
+                    else if (A != null) V = c - C1 < A.Length ? A.GetValue(c - C1 + A.GetLowerBound(0)) : "#N/A";
+                    if (V == null) Sheet.Cells_.Remove((r, c)); else Sheet.Cells_[(r, c)] = V;
+                }
+        }
 
         public object Merge(object Across = null) { return null; }
         public object Select() { Sheet.Book.App.Selection = this; return null; }
