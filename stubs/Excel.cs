@@ -54,8 +54,6 @@ namespace Microsoft.Office.Interop.Excel
         internal readonly List<Workbook> List = new List<Workbook>();
         readonly Application App;
         internal Workbooks(Application A) { App = A; }
-        public int Count => List.Count;
-        public Workbook this[object Index] => List[Convert.ToInt32(Index) - 1];
 
         public Workbook Add(object Template = null)
         {
@@ -222,9 +220,7 @@ namespace Microsoft.Office.Interop.Excel
         public Interior Interior { get; } = new Interior();
         public Borders Borders { get; } = new Borders();
         public int Count => (R2 - R1 + 1) * (C2 - C1 + 1);
-        public Range Rows => new Range(Sheet, R1, C1, R2, C2, 'R');
         public Range Columns => new Range(Sheet, R1, C1, R2, C2, 'C');
-        public Range EntireColumn => new Range(Sheet, 1, C1, Worksheet.MaxRow, C2, 'C');
 
         // Rows[n], Columns[n] / Columns["E:G"], Cells[r, c] (1-based, from the range's corner).
         public Range this[object RowIndex, object ColumnIndex = null]
@@ -276,9 +272,5 @@ namespace Microsoft.Office.Interop.Excel
     public class Font { public object Size { get; set; } public object Color { get; set; } public object Bold { get; set; } }
     public class Interior { public object Color { get; set; } }
     public class Border { public object LineStyle { get; set; } public object Weight { get; set; } }
-    public class Borders
-    {
-        public Border this[XlBordersIndex Index] => new Border();
-        public object LineStyle { get; set; }
-    }
+    public class Borders { public Border this[XlBordersIndex Index] => new Border(); }
 }

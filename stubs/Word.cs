@@ -183,7 +183,7 @@ namespace Microsoft.Office.Interop.Word
 
         public void TypeParagraph()
         {
-            if (Cell != null) Cell.Text += " ";
+            if (Cell != null) Cell.Text += " ";   // A new line in a cell: a space in the text form.
             else App.ActiveDocument.Blocks.Add(new StringBuilder());
         }
 
