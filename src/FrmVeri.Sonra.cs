@@ -47,18 +47,20 @@ public partial class FrmVeri
         }
         Bl_2.RakamlariAktar(Hs, Rk);
         Bl_2.BoşlarinGösterimi(Chk_Boş_2.Checked);
-        YevMadde_2.YevmiyeleriGöster(Olay);
         MnSonrasi.Enabled = true;
+        RB_22_CheckedChanged(null, null);
     }
 
-    // Düzeltilmiş bilanço ya da yevmiye kayıtları
+    // Düzeltilmiş bilanço ya da yevmiye kayıtları (göründüklerinde çizilir)
     private void RB_22_CheckedChanged(object sender, EventArgs e)
     {
+        if (sender != null && !((RadioButton)sender).Checked) return;
         Bl_2.Visible = RB_22.Checked;
         Pnl_SBilanço.Visible = RB_22.Checked;
         Lbl_Pdf_2.Visible = RB_22.Checked;
         YevMadde_2.Visible = RB_23.Checked;
         Lbl_Word_2.Visible = RB_23.Checked;
+        if (RB_23.Checked) YevMadde_2.YevmiyeleriGöster(Olay);
     }
 
     private void MnSonrasi_EnabledChanged(object sender, EventArgs e)

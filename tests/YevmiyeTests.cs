@@ -53,8 +53,8 @@ public class YevmiyeTests
     {
         Düzeltilmiş(F);
         Tıkla("BtnYevmiye_Click");
-        Al<CheckBox>("Chk_Yev_Detay").Checked = Detay;
-        Al<CheckBox>("Chk_Yev_Açiklama").Checked = Açıklama;
+        Al<CheckBox>("Chk_Yev_Detay").CheckState = Detay ? CheckState.Checked : CheckState.Unchecked;   // tıklama gibi
+        Al<CheckBox>("Chk_Yev_Açiklama").CheckState = Açıklama ? CheckState.Checked : CheckState.Unchecked;
         var O = Al<YevMadde._Olay>("Olay");
         Assert.True(Al<Panel>("Pnl_Yevmiye").Visible);
         Assert.Equal(5, O.Yevmiye.Length);
