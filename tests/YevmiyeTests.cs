@@ -1,6 +1,8 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Enflasyon;
 using Xunit;
@@ -81,5 +83,47 @@ public class YevmiyeTests
         Assert.Null(Al<YevMadde._Olay>("Olay").Yevmiye);
         Assert.False(Al<Panel>("Pnl_Yevmiye").Visible);
         Assert.Equal("Önerilen yevmiye kaydı yok!", TestOrtam.Mesajlar.Single());
+    }
+
+    // Stand-in'in yazdığı metin: dolu hücreler "|" ile, sayılar Genel.RakamYaz ile
+    string[] Aktar(string Düğme)
+    {
+        var Çıktı = new StringWriter();
+        var Eski = Console.Out;
+        Console.SetOut(Çıktı);
+        try { Tıkla("Btn_Yev_Word_Click", Al<Button>(Düğme)); }
+        finally { Console.SetOut(Eski); }
+        string Dosya = Çıktı.ToString().Split(new[] { ": " }, StringSplitOptions.None)[1].Trim();
+        return File.ReadAllLines(Dosya).Where(S => !S.StartsWith("# Sheet")).Select(S => string.Join("|", S.Split('\t').Select(H => H.Trim()).Where(H => H != "")
+            .Select(H => Regex.IsMatch(H, @"^-?(\d+|\d{1,3}(\.\d{3})+)(,\d+)?$") ? Genel.RakamYaz(Genel.RakamDeğeri(H), true) : H))).Where(S => S != "").ToArray();
+    }
+
+    [Fact]
+    public void WordVeExcel_AynıSatırlar()
+    {
+        Düzeltilmiş(F);
+        Tıkla("BtnYevmiye_Click");
+        string[] Word = Aktar("Btn_Yev_Word"), Excel = Aktar("Btn_Yev_Excel");
+        Assert.Equal(Word, Excel);
+        Assert.Equal(1 + 5 * 5 + 3, Word.Length);   // olay, her kayıtta başlık, iki hesap, açıklama, toplam; üç alt hesap
+        Assert.Contains("153 Ticari Mallar|60,00", Word);
+        Assert.Contains("153.01|40,00", Word);
+        Assert.Contains("Yevmiye Toplamı...|100,00|100,00", Word);
+    }
+
+    // Yazıcı: sanal PDF yazıcısı (README) sayfayı ~/PDF'e yazar
+    [Fact]
+    public void Yazdır_SanalYazıcıSayfaÜretir()
+    {
+        Düzeltilmiş(F);
+        Tıkla("BtnYevmiye_Click");
+        string Klasör = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+        Func<int> Sayfa = () => Directory.Exists(Klasör) ? Directory.GetFiles(Klasör, "*.pdf").Length : 0;
+        int Önce = Sayfa();
+        TestOrtam.MesajlariKapat();
+        Tıkla("Btn_Yev_Yazdir_Click");
+        Assert.Empty(TestOrtam.Mesajlar);   // "Yazıcı çıktısı alınamıyor..." yok
+        for (int i = 0; i < 60 && Sayfa() == Önce; i++) System.Threading.Thread.Sleep(500);
+        Assert.Equal(Önce + 1, Sayfa());
     }
 }
