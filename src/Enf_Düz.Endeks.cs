@@ -48,7 +48,7 @@ public partial class Enf_Düz
     //====== Endeks
     public static string EndeksDosyasi = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Dradeto\Dradeto_Tools\Yavru\Endeks\Veri\YIUfe.Mrb";
     public static Dictionary<int, double> Endeks = new Dictionary<int, double>();  // anahtar: yıl * 12 + ay - 1
-    // Daha önce yapılan yeniden değerlemenin tarihi (YDTip 1: 7144 SK ile 2018, 2: 7326 SK ile 2021)
+    // Daha önce yapılan yeniden değerlemenin ayı: kanunun yayımlandığı ay (YDTip 1: 7144 SK, 2018; 2: 7326 SK, 2021)
     public static DateTime[] YDTarihi = { DateTime.MinValue, new DateTime(2018, 5, 31), new DateTime(2021, 6, 30) };
 
     // Her satır "yyyy-MM<TAB>endeks" (ondalık nokta); başlık ve okunamayan satırlar atlanır
