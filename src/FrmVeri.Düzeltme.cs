@@ -221,9 +221,9 @@ public partial class FrmVeri
         Chk_Kontrolsüz.Checked = false;
         BtnNakil.Visible = Gnl;
         BtnTemizle.Visible = !Amort;
-        Lbl_Önceden.Visible = !Amort;
-        Lbl_Içeri.Visible = Gnl || B.Atik;
-        Lbl_Dişari.Visible = Lbl_Içeri.Visible;
+        Lbl_Önceden.Visible = Gnl || B.Atik;
+        Lbl_Içeri.Visible = Lbl_Önceden.Visible;
+        Lbl_Dişari.Visible = Lbl_Önceden.Visible;
         Yükleniyor = false;
         DetayEkrani();
     }
@@ -295,24 +295,18 @@ public partial class FrmVeri
         Kaydet_Hazirla();
     }
 
-    // Önceki düzeltilen bilançonun (DtTarih_O) detaylarını bu döneme al
+    // Önceki (yıl sonu) düzeltilen bilançonun girişlerini ya da ATİK listesini bu döneme al
     private void Lbl_Önceden_Click(object sender, EventArgs e)
     {
-        int Ö = Array.IndexOf(Ana.BlTarih, DtTarih_O.Value.Date);
-        if (Ö < 0 || Ö == DnmKonum)
+        int Ö = MaliTablo.KolonÖğren(CmbÇeyrek, CmbYil, false);
+        if (Ö < 0)
         {
-            Genel.Uyar(DtTarih_O.Value.ToString("dd.MM.yyyy") + " tarihli önceki bilanço bulunamadı!");
+            Genel.Uyar("Önceki bilanço bulunamadı!");
             return;
         }
         Enf_Düz._BlHs B = Ana.BlHs[AktifHs];
         if (DetayPaneli().Equals(Pnl_Genel) && B.GenelDetay[Ö].Ay != null)
             Gnl = new Enf_Düz._Genel { Devreden = B.GenelDetay[Ö].Devreden, Ay = (DateTime[])B.GenelDetay[Ö].Ay.Clone(), Rakam = (double[])B.GenelDetay[Ö].Rakam.Clone() };
-        if (DetayPaneli().Equals(Pnl_Stok))
-            for (int k = 0; k < B.StokDetay.GetLength(0); k++)
-            {
-                B.StokDetay[k, DnmKonum] = B.StokDetay[k, Ö];
-                B.StokDetay[k, DnmKonum].Rakam = (double[])B.StokDetay[k, Ö].Rakam.Clone();
-            }
         if (DetayPaneli().Equals(Pnl_Dem))
             for (int k = 0; k < B.AtikDetay.GetLength(0); k++)
             {

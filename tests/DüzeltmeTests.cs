@@ -58,15 +58,6 @@ public class DüzeltmeTests
         typeof(Enflasyon.FrmVeri).GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(F, Değer);
     }
 
-    // Genel.Uyar kapanana kadar bekler: açılan mesaj kutusu kapatılır
-    static void UyarıKapanarak(Action İş)
-    {
-        var T = new Timer { Interval = 200 };
-        T.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
-        T.Start();
-        try { İş(); } finally { T.Dispose(); }
-    }
-
     [Theory]
     [InlineData("2023-03-15", 0, 2915.02 / 2147.44)]   // bu dönem girişi: giriş ayından
     [InlineData("2023-12-05", 0, 1.0)]                 // bilanço ayında giriş
@@ -120,8 +111,10 @@ public class DüzeltmeTests
         Assert.Equal(Genel.RakamYaz(Math.Round(1000000 * Math.Round(2915.02 / 2021.19, 6), 2), true), Kontrol<TextBox>(F, "Txt_Oz2").Text);
         Kontrol<TextBox>(F, "Gnl_D1").Text = "900.000,00";
         Kontrol<CheckBox>(F, "Chk_Kontrolsüz").Checked = Kontrolsüz;
-        UyarıKapanarak(() => Çağır(F, "BtnIleri_Click"));
+        TestOrtam.MesajlariKapat();
+        Çağır(F, "BtnIleri_Click");
         Assert.Equal(SonrakiAşama, Kontrol<int>(F, "Aşama"));
+        Assert.Equal(Kontrolsüz ? 0 : 1, TestOrtam.Mesajlar.Count(M => M.StartsWith("Girilen detayların toplamı (900.000,00)")));
         F.Close();
     }
 
