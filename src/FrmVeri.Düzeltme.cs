@@ -469,27 +469,29 @@ public partial class FrmVeri
         Grid_Liste.MnYapiştir_Click(sender, e);
     }
 
-    // Çalışma kitabının ilk sayfası, A sütunu boş bir satıra kadar listenin sütunlarına okunur
+    // Çalışma kitabının dolu alanı listenin sütunlarına okunur; tarih sütunundaki sayılar Excel tarihidir
     private void Lbl_Excel_Click(object sender, EventArgs e)
     {
-        string Dosya = Genel.AçilacakDosyaAdiÖğren("Excel");
+        string Dosya = Genel.AçilacakDosyaAdiÖğren("Excel", "Liste Excel Dosyası");
         if (string.IsNullOrEmpty(Dosya)) return;
         Süreç.Visible = true;
         ClsExcel.Aç(Dosya);
-        string Veri = "";
-        for (int Satir = 1; !string.IsNullOrEmpty(Convert.ToString(ClsExcel.xlSheet.Range["A" + Satir].Value2)); Satir++)
+        object[,] Hücre = ClsExcel.xlSheet.UsedRange.Value2;
+        ClsExcel.Kapat();
+        Süreç.Visible = false;
+        var Veri = new System.Text.StringBuilder();
+        for (int r = Hücre.GetLowerBound(0); r <= Hücre.GetUpperBound(0); r++)
         {
             for (int Kolon = 0; Kolon < Grid_Liste.ColumnCount; Kolon++)
             {
-                object D = ClsExcel.xlSheet.Range[ClsExcel.SütunHarfi(Kolon + 1) + Satir].Value2;
-                if (D is double && "Tarih".Equals(Grid_Liste.Columns[Kolon].Tag)) D = DateTime.FromOADate((double)D);
-                Veri += Convert.ToString(D) + "\t";
+                int c = Hücre.GetLowerBound(1) + Kolon;
+                object H = c <= Hücre.GetUpperBound(1) ? Hücre[r, c] : null;
+                if (H is double && "Tarih".Equals(Grid_Liste.Columns[Kolon].Tag)) H = DateTime.FromOADate((double)H);
+                Veri.Append(Convert.ToString(H)).Append('\t');
             }
-            Veri += "\r";
+            Veri.Append('\r');
         }
-        ClsExcel.Kapat();
-        Süreç.Visible = false;
-        Grid_Liste.VerileriYerleştir(Veri);
+        Grid_Liste.VerileriYerleştir(Veri.ToString());
         Grid_Liste_Değişti(sender, e);
     }
 
