@@ -69,6 +69,7 @@ public partial class Enf_Düz
     // Dosyanın kapsadığı aylardan önceki ya da sonraki bir ay ilk ya da son ayın endeksini alır
     public static double EndeksDeğeri(DateTime Tarih)
     {
+        if (Endeks.Count == 0 && File.Exists(EndeksDosyasi)) EndeksOku(EndeksDosyasi);
         if (Endeks.Count == 0) return 1;
         int Ay = Math.Min(Math.Max(Tarih.Year * 12 + Tarih.Month - 1, Endeks.Keys.Min()), Endeks.Keys.Max());
         return Endeks.ContainsKey(Ay) ? Endeks[Ay] : 1;

@@ -18,29 +18,24 @@ public class DüzeltmeTests
         File.Copy(Path.Combine(D.FullName, "shared", "yiufe.tsv"), Dosya, true);
     }
 
-    // 31.12.2023 bilançosu (önceki bilanço 31.12.2022): her hesabın rakamı her kolonda aynıdır
+    // 31.12.2023 bilançosu (önceki bilanço 31.12.2022): "Hs=Rakam" hesapları
     static Enflasyon.FrmVeri Hazirla(params string[] Hesaplar)
     {
         PrgA.ÇalişmaKlasörü = "/tmp/h6/"; // GEÇİCİ
         Directory.CreateDirectory("/tmp/h6/Belge"); File.WriteAllText("/tmp/h6/Belge/Kuyumcu.rtf", @"{\rtf1 x}");
         var F = new Enflasyon.FrmVeri(null, "");
         F.Show();
-        Ana.BlTarih = Enumerable.Repeat(BlTarih, MaliTablo.KolonSayisi).ToArray();
-        Ana.BlHs = Hesaplar.Select(H => new Enf_Düz._BlHs
-        {
-            Hs = H.Split('=')[0],
-            Rakam = Enumerable.Repeat(double.Parse(H.Split('=')[1]), MaliTablo.KolonSayisi).ToArray(),
-            Rakam_S = new double[MaliTablo.KolonSayisi],
-            Stok = H.StartsWith("15"),
-            Atik = H.StartsWith("25") && !H.StartsWith("257"),
-            StokDetay = new Enf_Düz._Stok[1, MaliTablo.KolonSayisi],
-            AtikDetay = new Enf_Düz._Atik[1, MaliTablo.KolonSayisi],
-        }).ToArray();
-        Kontrol<DateTimePicker>(F, "DtTarih_O").Value = new DateTime(2022, 12, 31);
-        Çağır(F, "EndeksHesaplamalari");
+        Kontrol<ComboBox>(F, "CmbYil").SelectedItem = "2023";
+        Kontrol<ComboBox>(F, "CmbÇeyrek").SelectedIndex = 0;
+        int Kn = MaliTablo.KolonÖğren(Kontrol<ComboBox>(F, "CmbÇeyrek"), Kontrol<ComboBox>(F, "CmbYil"), true);
+        foreach (string H in Hesaplar)
+            Ana.BlHs[Hesap(H.Split('=')[0])].Rakam[Kn] = double.Parse(H.Split('=')[1]);
         Çağır(F, "MnDosya_Click", Kontrol<ToolStripMenuItem>(F, "MnDüzeltme"), EventArgs.Empty);
+        Çağır(F, "EndeksHesaplamalari");
         return F;
     }
+
+    static int Hesap(string Hs) => Array.FindIndex(Ana.BlHs, H => H.Hs == Hs);
 
     static object Çağır(object F, string Ad, params object[] P)
     {
@@ -76,10 +71,13 @@ public class DüzeltmeTests
     [Fact]
     public void Sihirbaz_ParasalOlmayanHesaplaraUğrar_GeriVeEnBaşaDöner()
     {
-        var F = Hazirla("100=500", "153=300", "250=200", "252=400", "257=100", "320=600", "500=700", "590=0");
-        Çağır(F, "AşamalariBelirle");
-        Ayarla(F, "Aşama", 1);
-        Çağır(F, "AşamasınaGöreEkran");
+        var F = Hazirla("100=500", "153=300", "250=200", "252=400", "257=100", "320=601", "500=700", "590=0");
+        TestOrtam.MesajlariKapat();
+        Çağır(F, "BtnIleri_Click");   // toplamlar tutmuyor: başlamaz
+        Assert.Equal(0, Kontrol<int>(F, "Aşama"));
+        Assert.StartsWith("Bilanço toplamları eşit değil!", TestOrtam.Mesajlar.Single());
+        Ana.BlHs[Hesap("320")].Rakam[Kontrol<int>(F, "DnmKonum")] = 600;
+        Çağır(F, "BtnIleri_Click");
         var Gezilen = new System.Collections.Generic.List<string>();
         while (Kontrol<Panel>(F, "Pnl_4").Visible)
         {
@@ -129,18 +127,18 @@ public class DüzeltmeTests
         Clipboard.SetText("15.03.2023\t400.000,00\r\n10.07.2023\t600.000,00\r\n");
         Çağır(F, "Lbl_ExceldenYapiştir_Click");
         Çağır(F, "Lbl_IçeriAktar_Click");
-        var G = Ana.BlHs[0].GenelDetay[Kontrol<int>(F, "DnmKonum")];
+        var G = Ana.BlHs[Hesap("500")].GenelDetay[Kontrol<int>(F, "DnmKonum")];
         Assert.Equal(new[] { new DateTime(2023, 3, 15), new DateTime(2023, 7, 10) }, G.Ay);
         Assert.Equal(0, G.Devreden);
         double Yeni = Math.Round(400000 * Math.Round(2915.02 / 2147.44, 6), 2) + Math.Round(600000 * Math.Round(2915.02 / 2511.75, 6), 2);
-        Assert.Equal(Yeni, Ana.BlHs[0].Rakam_S[Kontrol<int>(F, "DnmKonum")], 2);
+        Assert.Equal(Yeni, Ana.BlHs[Hesap("500")].Rakam_S[Kontrol<int>(F, "DnmKonum")], 2);
         Assert.Equal(Kontrol<TextBox>(F, "Txt_Oz3").Text, Kontrol<TextBox>(F, "Txt_Oz4").Text);
         // Sermaye nominal kalır, düzeltme farkı 502'ye; ikinci hesaplama sonucu değiştirmez
         Çağır(F, "ÖdenmişSermayeHesapla");
         Çağır(F, "ÖdenmişSermayeHesapla");
         int Kn = Kontrol<int>(F, "DnmKonum");
-        Assert.Equal(1000000, Ana.BlHs[0].Rakam_S[Kn]);
-        Assert.Equal(Yeni - 1000000, Ana.BlHs[1].Rakam_S[Kn], 2);
+        Assert.Equal(1000000, Ana.BlHs[Hesap("500")].Rakam_S[Kn]);
+        Assert.Equal(Yeni - 1000000, Ana.BlHs[Hesap("502")].Rakam_S[Kn], 2);
         F.Close();
     }
 
