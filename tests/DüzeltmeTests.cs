@@ -65,7 +65,7 @@ public class DüzeltmeTests
         Assert.Equal(Math.Round(Beklenen, 6), (double)Çağır(F, "ÖzelKatsayiÖğren", DateTime.Parse(Tarih), YDTip));
         Assert.Equal(Math.Round(2915.02 / (new[] { 2105.17, 2138.04, 2147.44, 2164.94, 2179.02, 2320.72, 2511.75, 2659.60, 2749.98, 2803.29, 2882.04, 2915.02 }.Average()), 6),
             Kontrol<double>(F, "BasitOrtKatSayisi"));
-        F.Close();
+        F.Dispose();
     }
 
     [Fact]
@@ -93,7 +93,7 @@ public class DüzeltmeTests
         Çağır(F, "BtnEnBaşa_Click");
         Assert.True(Kontrol<Panel>(F, "Pnl_3").Visible);
         Assert.Equal("#1 Ne Yapmak İstiyorsunuz?", Kontrol<Label>(F, "LblEkran").Text);
-        F.Close();
+        F.Dispose();
     }
 
     [Theory]
@@ -113,7 +113,7 @@ public class DüzeltmeTests
         Çağır(F, "BtnIleri_Click");
         Assert.Equal(SonrakiAşama, Kontrol<int>(F, "Aşama"));
         Assert.Equal(Kontrolsüz ? 0 : 1, TestOrtam.Mesajlar.Count(M => M.StartsWith("Girilen detayların toplamı (900.000,00)")));
-        F.Close();
+        F.Dispose();
     }
 
     [Fact]
@@ -139,7 +139,7 @@ public class DüzeltmeTests
         int Kn = Kontrol<int>(F, "DnmKonum");
         Assert.Equal(1000000, Ana.BlHs[Hesap("500")].Rakam_S[Kn]);
         Assert.Equal(Yeni - 1000000, Ana.BlHs[Hesap("502")].Rakam_S[Kn], 2);
-        F.Close();
+        F.Dispose();
     }
 
     [Fact]
@@ -158,6 +158,6 @@ public class DüzeltmeTests
         Assert.True(Enf_Düz.EnfYardim.Visible);
         Enf_Düz.EnfYardim.Close();
         P.Close();
-        F.Close();
+        F.Dispose();
     }
 }
