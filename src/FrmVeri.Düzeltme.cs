@@ -62,6 +62,7 @@ public partial class FrmVeri
             P.Location = new Point(3, 43);
             P.Visible = false;
         }
+        Pnl_Liste.Size = new Size(Pnl_Sağ.Left - 6, Pnl_Genel.Height);
         // Pnl_Genel satırları başlık etiketlerinin hizasında, VSc_Genel boyunca dizilir
         Gnl_D1 = GenelKutu(label56, label56.Bottom, false);
         Gnl_D2 = GenelKutu(label55, label56.Bottom, true);
