@@ -38,5 +38,6 @@ public class Yardim
         Pencere.Location = Yer.PointToScreen(new Point(0, Yer.Height));
         Pencere.Show();
         Pencere.BringToFront();
+        Kutu.Select(0, 0);
     }
 }
