@@ -11,18 +11,15 @@ public class DüzeltmeTests
 
     static DüzeltmeTests()
     {
+        PrgA.IlkBaşlama(null);
         string Dosya = Enf_Düz.EndeksDosyasi.Replace('\\', Path.DirectorySeparatorChar);
         Directory.CreateDirectory(Path.GetDirectoryName(Dosya));
-        var D = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-        while (!File.Exists(Path.Combine(D.FullName, "shared", "yiufe.tsv"))) D = D.Parent;
-        File.Copy(Path.Combine(D.FullName, "shared", "yiufe.tsv"), Dosya, true);
+        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Site/Dosyalar/assets/program/dradeto_tools/yavru/yiufe.hlp"), Dosya, true);
     }
 
     // 31.12.2023 bilançosu (önceki bilanço 31.12.2022): "Hs=Rakam" hesapları
     static Enflasyon.FrmVeri Hazirla(params string[] Hesaplar)
     {
-        PrgA.ÇalişmaKlasörü = "/tmp/h6/"; // GEÇİCİ
-        Directory.CreateDirectory("/tmp/h6/Belge"); File.WriteAllText("/tmp/h6/Belge/Kuyumcu.rtf", @"{\rtf1 x}");
         var F = new Enflasyon.FrmVeri(null, "");
         F.Show();
         Kontrol<ComboBox>(F, "CmbYil").SelectedItem = "2023";
