@@ -7,7 +7,6 @@ using Xunit;
 
 public class DüzeltmeTests
 {
-    static readonly DateTime BlTarih = new DateTime(2023, 12, 31);
 
     static DüzeltmeTests()
     {
