@@ -7,7 +7,6 @@ using Xunit;
 
 public class DüzeltmeTests
 {
-
     static DüzeltmeTests()
     {
         PrgA.IlkBaşlama(null);
