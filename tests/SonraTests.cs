@@ -6,12 +6,14 @@ using Enflasyon;
 using Xunit;
 
 // Düzeltme Sonrası sayfası: lisans denetiminin önü ve arkası
-public class SonraTests
+public class SonraTests : IDisposable
 {
     const int Kn = YevmiyeTests.Kn;
     readonly FrmVeri F = new FrmVeri(null, "");
 
+    static SonraTests() { PrgA.IlkBaşlama(null); }
     public SonraTests() { F.Show(); }
+    public void Dispose() => F.Dispose();
 
     T Al<T>(string Ad) => (T)typeof(FrmVeri).GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(F);
     void Çağır(string Ad, params object[] P) => typeof(FrmVeri).GetMethod(Ad, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, P);

@@ -8,10 +8,12 @@ using Enflasyon;
 using Xunit;
 
 // Yevmiye kaydı önerisi (Pnl_Yevmiye)
-public class YevmiyeTests
+public class YevmiyeTests : IDisposable
 {
     public const int Kn = 15;   // 2023/IV
     readonly FrmVeri F = new FrmVeri(null, "");
+
+    static YevmiyeTests() { PrgA.IlkBaşlama(null); }
 
     // Program gibi: sihirbaz sayfası açık
     public YevmiyeTests()
@@ -19,6 +21,8 @@ public class YevmiyeTests
         F.Show();
         Tıkla("MnDosya_Click", Al<ToolStripMenuItem>("MnDüzeltme"));
     }
+
+    public void Dispose() => F.Dispose();
 
     // Düzeltilmiş bilanço: 153 iki stok satırıyla (+60), 253 bir kıymetle (+120), 257 (+30), 500 (+100, 502'ye),
     // 150 elle düzeltilmiş (+10, detaylar tutmaz); parasal 100 ve 320 düzeltilmez. 698: 60 + 120 + 10 - 30 - 100 = 60 alacak
