@@ -12,7 +12,7 @@ public partial class FrmVeri
         RB_22_CheckedChanged(null, null);
     }
 
-    // Düzeltilmiş bilanço: sihirbazın düzelttiği hesaplar yeni, diğerleri (parasal hesaplar) kendi rakamıyla;
+    // Düzeltilmiş bilanço: parasal olmayan hesaplar sihirbazın bulduğu (bulunmamışsa kendi), parasal hesaplar kendi rakamıyla;
     // 698'in kalanı dönem sonucuna (590 kâr, 591 zarar) eklenir, böylece bilanço denkliği korunur
     private void DüzeltmeSonrasi()
     {
@@ -28,7 +28,7 @@ public partial class FrmVeri
         {
             if (B.Hs == "590") B.Rakam_S[DnmKonum] = Math.Round(Math.Max(Sonuç, 0), 2);
             else if (B.Hs == "591") B.Rakam_S[DnmKonum] = Math.Round(Math.Max(-Sonuç, 0), 2);
-            else if (B.Rakam_S[DnmKonum] == 0) B.Rakam_S[DnmKonum] = B.Rakam[DnmKonum];
+            else if (!Enf_Düz.ParasalOlmayan(B.Hs) || B.Rakam_S[DnmKonum] == 0) B.Rakam_S[DnmKonum] = B.Rakam[DnmKonum];
         }
     }
 

@@ -27,7 +27,7 @@ public partial class FrmVeri
         foreach (Enf_Düz._BlHs B in Ana.BlHs)
         {
             double Fark = Math.Round(B.Rakam_S[DnmKonum] - B.Rakam[DnmKonum], 2);
-            if (B.Rakam_S[DnmKonum] == 0 || Fark == 0 || B.Hs.StartsWith("59")) continue;   // düzeltilmemiş hesap ya da dönem sonucu
+            if (!Enf_Düz.ParasalOlmayan(B.Hs) || B.Rakam_S[DnmKonum] == 0 || Fark == 0) continue;   // parasal ya da düzeltilmemiş hesap
             bool Borç = BorçKalanli(B.Hs) == (Fark > 0);
             Net += Borç ? Math.Abs(Fark) : -Math.Abs(Fark);
             string Hs = B.Hs == "500" || B.Hs == "501" ? "502" : B.Hs;

@@ -27,7 +27,7 @@ public class SonraTests : IDisposable
         Al<ToolStripMenuItem>("MnSonrasi").PerformClick();
         Assert.False(Al<Panel>("Pnl_Sonra").Visible);
         Assert.True(Al<Panel>("Pnl_Önce").Visible);
-        Assert.Equal(0, Rakam_S("100"));   // DüzeltmeSonrasi çalışmadı
+        Assert.Equal(0, Rakam_S("590"));   // DüzeltmeSonrasi çalışmadı
     }
 
     // Sayfanın lisanstan sonra çalıştırdıkları: 698'in 60 alacak kalanı dönem sonucuna

@@ -25,13 +25,13 @@ public class YevmiyeTests : IDisposable
     public void Dispose() => F.Dispose();
 
     // Düzeltilmiş bilanço: 153 iki stok satırıyla (+60), 253 bir kıymetle (+120), 257 (+30), 500 (+100, 502'ye),
-    // 150 elle düzeltilmiş (+10, detaylar tutmaz); parasal 100 ve 320 düzeltilmez. 698: 60 + 120 + 10 - 30 - 100 = 60 alacak
+    // 150 elle düzeltilmiş (+10, detaylar tutmaz); parasal 100 (eski Rakam_S'i yok sayılır) ve 320 düzeltilmez. 698: 60 + 120 + 10 - 30 - 100 = 60 alacak
     public static void Düzeltilmiş(FrmVeri F)
     {
         Ana.BlHs = Enf_Düz.Bl_HesapBilgileri();
         Ana.BlTarih = Enf_Düz.Bl_TarihBilgileri();
         typeof(FrmVeri).GetField("DnmKonum", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(F, Kn);
-        foreach (string H in new[] { "100=500=0", "150=50=60", "153=300=360", "253=400=520", "257=100=130", "320=650=0", "500=500=600", "590=0=0" })
+        foreach (string H in new[] { "100=500=450", "150=50=60", "153=300=360", "253=400=520", "257=100=130", "320=650=0", "500=500=600", "590=0=0" })
         {
             double[] R = H.Split('=').Select(double.Parse).ToArray();
             Ana.BlHs[Hesap(H.Substring(0, 3))].Rakam[Kn] = R[1];
