@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -9,7 +10,7 @@ using Xunit;
 public class SonraTests : IDisposable
 {
     const int Kn = YevmiyeTests.Kn;
-    readonly FrmVeri F = new FrmVeri(null, "");
+    FrmVeri F = new FrmVeri(null, "");
 
     static SonraTests() { PrgA.IlkBaşlama(null); }
     public SonraTests() { F.Show(); }
@@ -30,7 +31,7 @@ public class SonraTests : IDisposable
         Assert.Equal(0, Rakam_S("590"));   // DüzeltmeSonrasi çalışmadı
     }
 
-    // Sayfanın lisanstan sonra çalıştırdıkları: 698'in 60 alacak kalanı dönem sonucuna
+    // Kaydedilip açılan düzeltilmiş projede sayfanın lisanstan sonra çalıştırdıkları: 698'in 60 alacak kalanı dönem sonucuna
     [Theory]
     [InlineData(500, 0, 60, 0)]      // önceki kâr yok: 590 = 60
     [InlineData(400, 100, 0, 40)]    // önceki zarar 100: 591 = 40
@@ -39,6 +40,14 @@ public class SonraTests : IDisposable
         YevmiyeTests.Düzeltilmiş(F);
         Ana.BlHs[YevmiyeTests.Hesap("100")].Rakam[Kn] = Kasa;
         Ana.BlHs[YevmiyeTests.Hesap("591")].Rakam[Kn] = Zarar;
+        Al<ToolStripMenuItem>("MnSonrasi").Enabled = true;   // sihirbaz tamamlandı
+        string Dosya = Path.Combine(Path.GetTempPath(), "SonraTest.Enz");
+        Ana.Proje_Kaydet(Dosya);
+        F.Dispose();
+        F = new FrmVeri(null, Dosya);
+        F.Show();
+        Assert.True(Al<ToolStripMenuItem>("MnSonrasi").Enabled);
+        typeof(FrmVeri).GetField("DnmKonum", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(F, Kn);
         Çağır("PanelAktif", Al<Panel>("Pnl_Sonra"));
         Çağır("DüzeltmeSonrasi");
         Çağır("SonuçlariGöster");
