@@ -138,8 +138,8 @@ public partial class FrmVeri : Form
     private string AktifPasifKontrolu(bool MesajVer = false)
     {
         string Msj = "";
-        double aktif = Bl.RakamÖğren("", 0);
-        double pasif = Bl.RakamÖğren("", 0);
+        double aktif = Bl.RakamÖğren("Aktif", 0);
+        double pasif = Bl.RakamÖğren("Pasif", 0);
         if (Genel.RakamYaz(aktif, true) != Genel.RakamYaz(pasif, true))
             Msj = "Bilanço toplamları eşit değil!\nAktif: " + Genel.RakamYaz(aktif, true) +
                 " Pasif: " + Genel.RakamYaz(pasif, true) + "\n\nFark: " + Genel.RakamYaz((aktif - pasif), true) + "\n";
