@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -37,14 +38,10 @@ public class BilançoTests
     public void GirilenRakamlar_AnaBlHsVeToplamlar_EşitlikKontrolü()
     {
         var F = new FrmVeri(null, "");
-        var Yil = (ComboBox)Üye(F, "CmbYil");
-        if (Yil.Items.Count == 0) Yil.Items.Add("2023");
-        Yil.Text = "2023";
+        F.Show();
+        ((ComboBox)Üye(F, "CmbYil")).SelectedItem = "2023";
         ((ComboBox)Üye(F, "CmbÇeyrek")).SelectedIndex = 0;
         var B = (Mt_Bilanço)Üye(F, "Bl");
-        F.Show();
-        B.Visible = true;
-        Çağır(F, "BilançoGöster");
         foreach (var G in new[] { "100:1.000", "153:2.000", "250:500", "252:3.000", "257:600", "320:1.900", "500:4.000,00" })
             Gir(B, G.Split(':')[0], G.Split(':')[1]);
         Assert.Equal(600, Ana.BlHs.First(H => H.Hs == "257").Rakam[15]);   // 2023 4. çeyrek: 15. kolon
@@ -52,7 +49,7 @@ public class BilançoTests
         Assert.Equal("", Çağır(F, "AktifPasifKontrolu", false));
         Gir(B, "500", "4.100");
         Assert.Contains("Fark: -100,00", (string)Çağır(F, "AktifPasifKontrolu", false));
-        F.Close();
+        F.Dispose();
     }
 
     [Theory]
@@ -103,5 +100,31 @@ public class BilançoTests
     public void HesapPlani_YevmiyeHesapAdlari(string Hs, bool Kisa, string Ad)
     {
         Assert.Equal(Ad, YevMadde.HesapAdiÖğren(Hs, Kisa));
+    }
+
+    [Theory]
+    [InlineData("Bilanço.pdf")]
+    [InlineData("-.-")]
+    public void ExceleVer_PdfVeYazici_RakamlariYazar(string O)
+    {
+        var B = Bilanço();
+        B.Unvan = "Deneme A.Ş.";
+        B.Tarih = new DateTime(2023, 12, 31);
+        B.ÜstLabeliTasarla();
+        Gir(B, "100", "1.234,5");
+        Gir(B, "257", "200");
+        string Klasör = Path.Combine(Path.GetTempPath(), "BilançoTest");
+        if (Directory.Exists(Klasör)) Directory.Delete(Klasör, true);
+        Directory.CreateDirectory(Klasör);
+        Environment.SetEnvironmentVariable("ENFLASYON_YAZICI", Klasör);
+        B.ExceleVer(O == "-.-" ? O : Path.Combine(Klasör, O));
+        Environment.SetEnvironmentVariable("ENFLASYON_YAZICI", null);
+        string Metin = File.ReadAllText(Directory.GetFiles(Klasör).Single());
+        Assert.Contains("Deneme A.Ş.", Metin);
+        Assert.Contains("31.12.2023 Tarihli Bilanço", Metin);
+        Assert.Contains("100 Kasa\t1234,5", Metin);
+        Assert.Contains("257 Birikmiş Amortismanlar (-)\t200", Metin);
+        Assert.Contains("AKTİF (VARLIKLAR) TOPLAMI\t1034,5", Metin);
+        B.FindForm().Close();
     }
 }

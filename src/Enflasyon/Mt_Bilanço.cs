@@ -119,13 +119,15 @@ namespace Enflasyon
                 for (int k = 0; k < KolonAdet; k++)
                 {
                     double D = SatirDeğeri((string)R.Tag, k);
-                    if (D != 0) ClsExcel.xlSheet.Range[(char)('B' + k) + S.ToString()].Value2 = D;
+                    if (D != 0) ClsExcel.xlSheet.Range[ClsExcel.SütunHarfi(k + 2) + S].Value2 = D;
                 }
                 S++;
             }
-            ClsExcel.SayiFormatla("B5:" + (char)('A' + KolonAdet) + S, "#,##0.00");
-            ClsExcel.EnUygunGenişlik("A:" + (char)('A' + KolonAdet));
+            ClsExcel.SayiFormatla("B:" + ClsExcel.SütunHarfi(KolonAdet + 1), "#,##0.00");
+            ClsExcel.EnUygunGenişlik("A:" + ClsExcel.SütunHarfi(KolonAdet + 1));
             if (O == "") ClsExcel.Göster();
+            else if (O == "-.-") ClsExcel.Yazdir();
+            else ClsExcel.PdfVer(O);
         }
 
         //=============
