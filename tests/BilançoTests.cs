@@ -62,7 +62,7 @@ public class BilançoTests
         var B = Bilanço("100", "257", "500");
         B.GrupGösterimi(G);
         B.BoşlarinGösterimi(Boşlar);
-        Assert.Equal(Görünen, string.Join(" ", Izgara(B).Rows.Cast<DataGridViewRow>().Where(R => R.Visible).Select(R => R.Tag)));
+        Assert.Equal(Görünen, string.Join(" ", Izgara(B).Rows.Cast<DataGridViewRow>().Select(R => R.Tag)));
         B.FindForm().Close();
     }
 

@@ -44,6 +44,7 @@ namespace Enflasyon
             Grid.CellEndEdit += Grid_CellEndEdit;
             Controls.Add(Grid);
             Controls.Add(LblÜst);
+            KolonlariKur(1);
         }
 
         public void ÜstLabeliTasarla()
@@ -62,9 +63,8 @@ namespace Enflasyon
                 Rakam[Hs[i]] = new double[Rk.GetLength(1)];
                 for (int k = 0; k < Rk.GetLength(1); k++) Rakam[Hs[i]][k] = Rk[i, k];
             }
-            if (Grid.Rows.Count == 0 || KolonAdet != Rk.GetLength(1)) SatirlariKur(Rk.GetLength(1));
-            DeğerleriYaz();
-            Görünürlük();
+            if (KolonAdet != Rk.GetLength(1)) KolonlariKur(Rk.GetLength(1));
+            SatirlariKur();
         }
 
         public double[,] RakamlariÖğren()
@@ -89,13 +89,13 @@ namespace Enflasyon
         public void GrupGösterimi(string G)
         {
             Seviye = G == "Ana" ? 1 : G == "Grup" ? 2 : 3;
-            Görünürlük();
+            SatirlariKur();
         }
 
         public void BoşlarinGösterimi(bool Göster)
         {
             BoşlariGöster = Göster;
-            Görünürlük();
+            SatirlariKur();
         }
 
         public void VeriGirilebilirDurumu(bool Durum)
@@ -114,7 +114,6 @@ namespace Enflasyon
             int S = 5;
             foreach (DataGridViewRow R in Grid.Rows)
             {
-                if (!R.Visible) continue;
                 ClsExcel.xlSheet.Range["A" + S].Value2 = R.Cells[0].Value.ToString().Trim();
                 for (int k = 0; k < KolonAdet; k++)
                 {
@@ -142,7 +141,7 @@ namespace Enflasyon
             return Kod.Length == 3 ? Değer(Kod, Kolon) : RakamÖğren(Kod, Kolon);
         }
 
-        private void SatirlariKur(int Kolon)
+        private void KolonlariKur(int Kolon)
         {
             KolonAdet = Kolon;
             Grid.Rows.Clear();
@@ -156,13 +155,25 @@ namespace Enflasyon
                 Grid.Columns[k + 1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
             foreach (DataGridViewColumn C in Grid.Columns) C.SortMode = DataGridViewColumnSortMode.NotSortable;
+        }
+
+        // Görünüme (ana grup / grup / hesap) ve boşların gösterimine göre satırlar; gizlemek yerine
+        // yeniden kurulur (Mono'da gizli satırlar kaydırmayı bozuyor). Toplam satırları hep vardır.
+        private void SatirlariKur()
+        {
+            Grid.Rows.Clear();
             foreach (MaliTablo._Hesap H in MaliTablo.HesapPlani())
             {
                 if (H.Kod == "3") SatirEkle("Aktif", "AKTİF (VARLIKLAR) TOPLAMI", Font_Ana);
-                SatirEkle(H.Kod, new string(' ', (H.Kod.Length - 1) * 3) + H.Kod + " " + H.Ad,
-                    H.Kod.Length == 1 ? Font_Ana : H.Kod.Length == 2 ? Font_Grup : Font_Hesap);
+                bool Dolu = false;
+                foreach (var D in Rakam)
+                    if (D.Key.StartsWith(H.Kod)) foreach (double d in D.Value) Dolu |= d != 0;
+                if (H.Kod.Length <= Seviye && (BoşlariGöster || Dolu))
+                    SatirEkle(H.Kod, new string(' ', (H.Kod.Length - 1) * 3) + H.Kod + " " + H.Ad,
+                        H.Kod.Length == 1 ? Font_Ana : H.Kod.Length == 2 ? Font_Grup : Font_Hesap);
             }
             SatirEkle("Pasif", "PASİF (KAYNAKLAR) TOPLAMI", Font_Ana);
+            DeğerleriYaz();
         }
 
         private void SatirEkle(string Kod, string Ad, Font F)
@@ -177,19 +188,6 @@ namespace Enflasyon
         {
             foreach (DataGridViewRow R in Grid.Rows)
                 for (int k = 0; k < KolonAdet; k++) R.Cells[k + 1].Value = Genel.RakamYaz(SatirDeğeri((string)R.Tag, k), true, true);
-        }
-
-        private void Görünürlük()
-        {
-            foreach (DataGridViewRow R in Grid.Rows)
-            {
-                string Kod = (string)R.Tag;
-                if (Kod.Length > 3) continue;   // aktif ve pasif toplamları hep görünür
-                bool Dolu = false;
-                foreach (var D in Rakam)
-                    if (D.Key.StartsWith(Kod)) foreach (double d in D.Value) Dolu |= d != 0;
-                R.Visible = Kod.Length <= Seviye && (BoşlariGöster || Dolu);
-            }
         }
 
         private void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
