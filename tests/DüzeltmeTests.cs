@@ -7,14 +7,6 @@ using Xunit;
 
 public class DüzeltmeTests
 {
-    static DüzeltmeTests()
-    {
-        PrgA.IlkBaşlama(null);
-        string Dosya = Enf_Düz.EndeksDosyasi.Replace('\\', Path.DirectorySeparatorChar);
-        Directory.CreateDirectory(Path.GetDirectoryName(Dosya));
-        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Site/Dosyalar/assets/program/dradeto_tools/yavru/yiufe.hlp"), Dosya, true);
-    }
-
     // 31.12.2023 bilançosu (önceki bilanço 31.12.2022): "Hs=Rakam" hesapları
     static Enflasyon.FrmVeri Hazirla(params string[] Hesaplar)
     {

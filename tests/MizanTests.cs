@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 public class MizanTests
@@ -38,8 +40,32 @@ public class MizanTests
     }
 
     [Fact]
+    public void Mizan_VeriEkranınaVeDetaylaraGelir()
+    {
+        var F = new Enflasyon.FrmVeri(null, "");
+        F.Show();
+        Kontrol<ComboBox>(F, "CmbYil").SelectedItem = "2023";
+        Kontrol<ComboBox>(F, "CmbÇeyrek").SelectedIndex = 0;
+        TestOrtam.MesajlariKapat();
+        Assert.True(Uc_Mizandan.Aktar(Mizan, "Yapıştırılan metinde"));
+        int Kn = MaliTablo.KolonÖğren(Kontrol<ComboBox>(F, "CmbÇeyrek"), Kontrol<ComboBox>(F, "CmbYil"), true);
+        Enf_Düz._BlHs Stok = Array.Find(Ana.BlHs, H => H.Hs == "153"), Atik = Array.Find(Ana.BlHs, H => H.Hs == "253");
+        Assert.Equal(7500, Array.Find(Ana.BlHs, H => H.Hs == "100").Rakam[Kn]);
+        Assert.Equal(5000, Kontrol<Enflasyon.Mt_Bilanço>(F, "Bl").RakamÖğren("153", 0));
+        Assert.Equal(new double[] { 3000, 2000, 0 }, new[] { Stok.StokDetay[0, Kn].Rakam[0], Stok.StokDetay[1, Kn].Rakam[0], Stok.StokDetay[2, Kn].Rakam[0] });
+        Assert.Equal("Torna", Atik.AtikDetay[1, Kn].Ayrim);
+        Assert.Equal(20000, Atik.AtikDetay[1, Kn].Rakam[0]);
+        Assert.Contains("Basit Ortalama", TestOrtam.Mesajlar[0]);
+        F.Dispose();
+        Uc_Mizandan.Aktarildi = null;
+    }
+
+    static T Kontrol<T>(Form F, string Ad) => (T)F.GetType().GetField(Ad, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(F);
+
+    [Fact]
     public void EDefter_BakiyelerVeFirmaBilgisi()
     {
+        Uc_Mizandan.Aktarildi = null;
         Uc_Mizandan.EDefterdenAktar(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Veri", "edefter.xml"));
         Assert.Equal(3799.5, Uc_Mizandan.AnaHesap["100"]);
         Assert.Equal(4200.5, Uc_Mizandan.AnaHesap["153"]);

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
@@ -30,4 +31,19 @@ public static class TestOrtam
     }
 
     static IEnumerable<Form> Cast(this FormCollection C) { foreach (Form F in C) yield return F; }
+}
+
+namespace System.Runtime.CompilerServices { [AttributeUsage(AttributeTargets.Method)] sealed class ModuleInitializerAttribute : Attribute { } }
+
+static class TestBaşlangici
+{
+    // Her testten önce bir kez: çalışma klasörü (PrgA.IlkBaşlama) ve Yİ-ÜFE endeks dosyası yerinde olsun.
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void Hazirla()
+    {
+        PrgA.IlkBaşlama(null);
+        string Dosya = Enf_Düz.EndeksDosyasi.Replace('\\', System.IO.Path.DirectorySeparatorChar);
+        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Dosya));
+        System.IO.File.Copy(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Site/Dosyalar/assets/program/dradeto_tools/yavru/yiufe.hlp"), Dosya, true);
+    }
 }
