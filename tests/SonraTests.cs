@@ -12,7 +12,6 @@ public class SonraTests : IDisposable
     const int Kn = YevmiyeTests.Kn;
     FrmVeri F = new FrmVeri(null, "");
 
-    static SonraTests() { PrgA.IlkBaşlama(null); }
     public SonraTests() { F.Show(); }
     public void Dispose() => F.Dispose();
 

@@ -13,8 +13,6 @@ public class YevmiyeTests : IDisposable
     public const int Kn = 15;   // 2023/IV
     readonly FrmVeri F = new FrmVeri(null, "");
 
-    static YevmiyeTests() { PrgA.IlkBaşlama(null); }
-
     // Program gibi: sihirbaz sayfası açık
     public YevmiyeTests()
     {
