@@ -17,10 +17,6 @@ public partial class FrmVeri
     private void StokEkrani()
     {
         if (Stok_Bl == null) StokSatirlariOluştur();
-        Pnl_Stok.Parent = Pnl_4;
-        Pnl_Stok.Location = new Point(Grp_Hs.Left, Grp_Hs.Bottom + 2);
-        Pnl_Stok.Visible = true;
-        Pnl_Stok.BringToFront();
         int Adet = Ana.BlHs[AktifHs].StokDetay.GetLength(0);
         for (int r = 0; r < Adet; r++) StokYaz(r, StokAl(r));
         VSc_Stok.Maximum = Math.Max(Adet - 1, 0);
