@@ -27,6 +27,7 @@ public partial class FrmVeri : Form
             Ana.ProjeVarsayilanBilgileri();
         }
         FGiriş = F;
+        Uc_Mizandan.Aktarildi = MizandanAktarildi;
     }
 
     private Yardim Yrd = new Yardim();
@@ -132,6 +133,23 @@ public partial class FrmVeri : Form
             Rk[i, 0] = Ana.BlHs[i].Rakam[Kn];
         }
         Bl.RakamlariAktar(Hs, Rk);
+    }
+
+    private void MizandanAktarildi(object sender, EventArgs e)
+    {
+        int Kn = MaliTablo.KolonÖğren(CmbÇeyrek, CmbYil, true);
+        for (int i = 0; i < Ana.BlHs.Length; i++)
+        {
+            double R;
+            Uc_Mizandan.AnaHesap.TryGetValue(Ana.BlHs[i].Hs, out R);
+            Ana.BlHs[i].Rakam[Kn] = R;
+        }
+        Bl.Unvan = Ana.Bilgi.Unvan;
+        Bl.VKN = Ana.Bilgi.VergiNo;
+        Bl.ÜstLabeliTasarla();
+        Bl_BilgileriAktar();
+        DetaylariAktar();
+        Kaydet_Hazirla();
     }
 
     //===========================
@@ -431,7 +449,7 @@ public partial class FrmVeri : Form
     private void MnGeriBildirim_Click(object sender, EventArgs e)
     {
         string Adres = Dradeto_Adres.GeriBildirimMailAdres;
-        Process.Start("mailto:" + Adres + "?Subject=Enflasyon Düzeltmesi Programı Hakkında");
+        Genel.AdresiAç("mailto:" + Adres + "?Subject=Enflasyon Düzeltmesi Programı Hakkında");
     }
 
     private void MnYIÜFE_Click(object sender, EventArgs e)
@@ -441,7 +459,7 @@ public partial class FrmVeri : Form
 
     private void MnLisanslama_Click(object sender, EventArgs e)
     {
-        Process.Start(Dradeto_Adres.UrlDosya + "pdf/lisans_enflasyon.pdf");
+        Genel.AdresiAç(Dradeto_Adres.UrlDosya + "pdf/lisans_enflasyon.pdf");
     }
 
     private void Lbl_Excelden_Click(object sender, EventArgs e)
@@ -476,7 +494,7 @@ public partial class FrmVeri : Form
 
     private void MnFilm_MouseDown(object sender, MouseEventArgs e)
     {
-        Process.Start(Dradeto_Adres.UrlFilm + "Enflasyon");
+        Genel.AdresiAç(Dradeto_Adres.UrlFilm + "Enflasyon");
     }
 
     private void BtnMercek_Click(object sender, EventArgs e)
@@ -486,7 +504,7 @@ public partial class FrmVeri : Form
 
     private void Lbl_EnfJust_Click(object sender, EventArgs e)
     {
-        Process.Start(Dradeto_Adres.Url + "prog-details/EnfJust");
+        Genel.AdresiAç(Dradeto_Adres.Url + "prog-details/EnfJust");
     }
 
     //==============
