@@ -309,8 +309,8 @@ public partial class FrmVeri
         Lbl_SDH_1.Text = "Ortalama Stok=(A+B)/2= " + Genel.RakamYaz(C, true) + " TL";
         Lbl_SDH_2.Text = "Stok Devir Hızı=(D÷C)= " + Hiz.ToString("0.00") + " Defa";
         Lbl_SDH_3.Text = "Ortalama Stokda Kalma Süresi=(365/" + Hiz.ToString("0.00") + ")= " + (Bl - G).Days + " Gün";
-        Lbl_SDH_4.Text = "Aktife Giriş= " + Genel.AyAdi(G.Month) + " " + G.Year;
-        Lbl_SDH_5.Text = "Hesaplanan Katsayı (" + Genel.AyAdi(Bl.Month) + " " + Bl.Year + " / " + Genel.AyAdi(G.Month) + " " + G.Year + "=)";
+        Lbl_SDH_4.Text = "Aktife Giriş= " + Genel.AyAdi(G.Month) + " " + G.Year + " (Endeks=" + Genel.RakamYaz(Enf_Düz.EndeksDeğeri(G), true) + ")";
+        Lbl_SDH_5.Text = "Hesaplanan Katsayı (" + Genel.RakamYaz(Enf_Düz.EndeksDeğeri(Bl), true) + " / " + Genel.RakamYaz(Enf_Düz.EndeksDeğeri(G), true) + "=)";
         Lbl_SDH_6.Text = ÖzelKatsayiÖğren(G, 0).ToString("0.00000");
         Lbl_SDH_6.Left = Lbl_SDH_5.Right;
         BtnAktar_7.Enabled = Hiz > 0;
