@@ -333,36 +333,20 @@ public partial class FrmVeri
         StokSatirlariGöster();
     }
 
-    //==== Dikkate alınacak tutarlar: R.O.F.M. (ATİK satırları için yeniden değerleme de)
+    //==== Dikkate alınacak tutarlar: stok satırının R.O.F.M.'si (ATİK satırları bu pencereyi kendileri açar)
     private void IndirilecekGöster(int r)
     {
         StokSatir = r;
-        bool Atik = Ana.BlHs[AktifHs].Atik;
-        Txt_I4.Text = Genel.RakamYaz(DetayRakamlari(r)[1], true, true);
-        label14.Enabled = Atik;
-        Rb_Yd_Yok.Enabled = Atik;
-        Rb_Yd_2018.Enabled = Atik;
-        Rb_Yd_2021.Enabled = Atik;
-        if (Atik)
-        {
-            int Yd = Ana.BlHs[AktifHs].AtikDetay[r, DnmKonum].Tenzil.YDTip;
-            Rb_Yd_Yok.Checked = Yd == 0;
-            Rb_Yd_2018.Checked = Yd == 1;
-            Rb_Yd_2021.Checked = Yd == 2;
-        }
+        Txt_I4.Text = Genel.RakamYaz(StokAl(r).Rakam[1], true, true);
+        // yeniden değerleme yalnız ATİK içindir
+        label14.Visible = Rb_Yd_Yok.Visible = Rb_Yd_2018.Visible = Rb_Yd_2021.Visible = false;
         AraPencereGöster(Pnl_Indirilecek);
     }
 
-    private double[] DetayRakamlari(int r)
-    {
-        if (Ana.BlHs[AktifHs].Atik) return Ana.BlHs[AktifHs].AtikDetay[r, DnmKonum].Rakam;
-        return StokAl(r).Rakam;
-    }
-
-    // R.O.F.M. detayın bilanço değerini aşamaz
+    // R.O.F.M. stok detayının bilanço değerini aşamaz
     private void Txt_I1_TextChanged(object sender, EventArgs e)
     {
-        BtnAktar_4.Enabled = Genel.RakamDeğeri(Txt_I4.Text) <= DetayRakamlari(StokSatir)[0];
+        BtnAktar_4.Enabled = Ana.BlHs[AktifHs].Atik || Genel.RakamDeğeri(Txt_I4.Text) <= StokAl(StokSatir).Rakam[0];
     }
 
     private void BtnRofm_Click(object sender, EventArgs e)
@@ -384,17 +368,22 @@ public partial class FrmVeri
 
     private void BtnAktar_4_Click(object sender, EventArgs e)
     {
-        DetayRakamlari(StokSatir)[1] = Genel.RakamDeğeri(Txt_I4.Text);
         if (Ana.BlHs[AktifHs].Atik)
         {
             Enf_Düz._Atik At = Ana.BlHs[AktifHs].AtikDetay[StokSatir, DnmKonum];
+            At.Rakam[1] = Genel.RakamDeğeri(Txt_I4.Text);
             At.Tenzil.YDTip = Rb_Yd_2018.Checked ? 1 : Rb_Yd_2021.Checked ? 2 : 0;
             At.Rakam[2] = At.Rakam[0] - At.Rakam[1];
             At.Rakam[3] = Math.Round(At.Rakam[2] * ÖzelKatsayiÖğren(At.Amort.Iktisap, At.Tenzil.YDTip), 2);
             At.Rakam[4] = At.Rakam[3] - At.Rakam[2];
             Ana.BlHs[AktifHs].AtikDetay[StokSatir, DnmKonum] = At;
         }
-        else StokYaz(StokSatir, StokAl(StokSatir));
+        else
+        {
+            Enf_Düz._Stok St = StokAl(StokSatir);
+            St.Rakam[1] = Genel.RakamDeğeri(Txt_I4.Text);
+            StokYaz(StokSatir, St);
+        }
         Kaydet_Hazirla();
         Pic_Kapat_4_Click(sender, e);
     }
@@ -403,8 +392,7 @@ public partial class FrmVeri
     {
         Rofm.Visible = false;
         AraPencereKapat(Pnl_Indirilecek);
-        if (Ana.BlHs[AktifHs].Atik) AtikEkrani();
-        else StokSatirlariGöster();
+        if (!Ana.BlHs[AktifHs].Atik) StokSatirlariGöster();
     }
 }
 }
