@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -12,14 +11,6 @@ public class StokTests : IDisposable
 {
     readonly FrmVeri F = new FrmVeri(null, "");
     readonly int Kn, Hs;
-
-    static StokTests()
-    {
-        PrgA.IlkBaşlama(null);
-        string Dosya = Enf_Düz.EndeksDosyasi.Replace('\\', Path.DirectorySeparatorChar);
-        Directory.CreateDirectory(Path.GetDirectoryName(Dosya));
-        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Site/Dosyalar/assets/program/dradeto_tools/yavru/yiufe.hlp"), Dosya, true);
-    }
 
     public StokTests()
     {
