@@ -229,6 +229,7 @@ public partial class FrmVeri : Form
             this.Lbl_Excel_Kalip2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.TBilgi.SetToolTip(this.Lbl_Excel_Kalip2, "Amortismana tabi iktisadi kıymet listesi için\r\nönceden hazırlanması önerilen Exc" +
         "el kalıbı");
+            this.Lbl_Excel_Kalip2.Click += new System.EventHandler(this.Lbl_Excel_Kalip2_Click);
             //Rb_Yd_2021
             this.Rb_Yd_2021.AutoSize = true;
             this.Rb_Yd_2021.Cursor = System.Windows.Forms.Cursors.Hand;

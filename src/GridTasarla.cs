@@ -22,7 +22,7 @@ class GridTasarla
     G.Columns.Add("", "Dönem"); // 0
     DataGridViewColumn C00 = G.Columns[G.Columns.Count - 1];
     C00.Width = 50;
-    C00.Tag = "Dönem";
+    C00.Tag = "Metin";
 
     G.Columns.Add("", "Bu Dönem" + "\nAmortismanı"); // 1
     C00 = G.Columns[G.Columns.Count - 1];
