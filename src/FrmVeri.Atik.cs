@@ -436,7 +436,6 @@ public partial class FrmVeri
             D = Amortisman_Hesap.IstenenTariheKadar(A.IlkAmort, DönemSonu(1));
         }
         if (Grid_AG.ColumnCount == 0) GridTasarla.Atik_Amort_Liste(Grid_AG);
-        Grid_AG.AllowUserToAddRows = false;
         Grid_AG.Rows.Clear();
         if (D != null)
             foreach (var P in D)

@@ -54,6 +54,19 @@ public class AtikTests
         return double.Parse(Satır.Split('\t')[1], System.Globalization.CultureInfo.InvariantCulture);
     }
 
+    // İşin Excel'e verdiği kitap (Excel yerine geçen stub metin dosyası yazar)
+    static string[] Excel(Action İş)
+    {
+        var Çıktı = new StringWriter();
+        var Eski = Console.Out;
+        Console.SetOut(Çıktı);
+        try { İş(); } finally { Console.SetOut(Eski); }
+        string Dosya = Çıktı.ToString().Trim().Split(new[] { ": " }, StringSplitOptions.None).Last();
+        string[] Satırlar = File.ReadAllLines(Dosya);
+        File.Delete(Dosya);
+        return Satırlar;
+    }
+
     // Pnl_Dem satırına yazılan kıymet
     void KıymetYaz(int s, string Ayrım, string Tarih, string Tutar)
     {
@@ -123,6 +136,23 @@ public class AtikTests
         Assert.Equal("2023/IV", G[0, 0].Value);
         Assert.Equal("2026/IV", G[0, G.RowCount - 1].Value);
         Assert.Equal(Rakam("Txt_AH6"), Genel.RakamDeğeri(Al<TextBox>("Txt_AG").Text), 2);
+        string[] X = Excel(() => Tıkla("Lbl_Excel_Avantaj", "Lbl_Excel_Avantaj_Click"));
+        Assert.Equal("# Sheet: Amortisman Tablosu", X[0]);
+        Assert.Equal(G.RowCount + 2, X.Length);
+        Assert.StartsWith("2023/IV\t", X[2]);
+    }
+
+    [Theory]
+    [InlineData("254", 17, "B. Amortisman Toplamı (T=M+S)")]
+    [InlineData("250", 9, "Düzeltme Farkı (F=E-A)")]
+    public void BoşExcelKalıbı_Sütunlar(string Hs, int Sütun, string Son)
+    {
+        Ana.BlHs[0].Hs = Hs;
+        string[] X = Excel(() => Tıkla("Lbl_Excel_Kalip2", "Lbl_Excel_Kalip2_Click"));
+        string[] Başlık = X[1].Split('\t');
+        Assert.Equal(new[] { "# Sheet: ATİK", "Ayrım No" }, new[] { X[0], Başlık[0] });
+        Assert.Equal((Sütun, Son), (Başlık.Length, Başlık.Last()));
+        Assert.Equal(2, X.Length);
     }
 
     [Fact]
