@@ -12,14 +12,14 @@ public class AtikTests
     const int Kn = 15;                                   // 2023/IV sütunu
     static readonly DateTime Bilanço = new DateTime(2023, 12, 31);
     static readonly DateTime Alış = new DateTime(2022, 3, 15);
+    static readonly string EndeksKaynağı = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Site/Dosyalar/assets/program/dradeto_tools/yavru/yiufe.hlp");
     readonly FrmVeri F;
 
     public AtikTests()
     {
-        string Dosya = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
-            "Dradeto", "Dradeto_Tools", "Yavru", "Endeks", "Veri", "YIUfe.Mrb");
+        string Dosya = Enf_Düz.EndeksDosyasi.Replace('\\', Path.DirectorySeparatorChar);
         Directory.CreateDirectory(Path.GetDirectoryName(Dosya));
-        if (!File.Exists(Dosya)) File.Copy("/work/shared/yiufe.tsv", Dosya);
+        if (!File.Exists(Dosya)) File.Copy(EndeksKaynağı, Dosya);
         F = new FrmVeri(null, "");
         Ana.BlTarih = new DateTime[MaliTablo.KolonSayisi];
         Ana.BlTarih[Kn] = Bilanço;
@@ -50,7 +50,7 @@ public class AtikTests
     static double Endeks(DateTime T)
     {
         string Ay = T.ToString("yyyy-MM");
-        string Satır = File.ReadAllLines("/work/shared/yiufe.tsv").First(s => s.StartsWith(Ay));
+        string Satır = File.ReadAllLines(EndeksKaynağı).First(s => s.StartsWith(Ay));
         return double.Parse(Satır.Split('\t')[1], System.Globalization.CultureInfo.InvariantCulture);
     }
 
