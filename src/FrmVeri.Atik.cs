@@ -80,11 +80,11 @@ public partial class FrmVeri
 
     //==== Yerleşim
     // Detay paneli sihirbazca (DetayEkrani) yerleştirilir; açık ara pencereler kapanır
-    private void AtikPaneliHazirla(Panel P)
+    private void AtikPaneliHazirla()
     {
         Pnl_AmortDetay.Visible = false;
         Pnl_AG.Visible = false;
-        P.Enabled = true;
+        Pnl_Dem.Enabled = true;
         if (SonAtikHs == AktifHs) return;
         SonAtikHs = AktifHs;
         VSc_Dem.Value = 0;
@@ -172,7 +172,7 @@ public partial class FrmVeri
             if (AtikDetay[i, DnmKonum].Rakam[0] != 0) AtikDetay[i, DnmKonum] = AtikHesapla(AtikDetay[i, DnmKonum]);
         VSc_Dem.Maximum = Math.Max(0, n - 1);
         VSc_Dem.Enabled = n > DemSatir;
-        AtikPaneliHazirla(Pnl_Dem);
+        AtikPaneliHazirla();
         LblAktif_Dem.Text = "";
         DemYaz();
     }
@@ -507,7 +507,7 @@ public partial class FrmVeri
         Txt_A3.Text = Genel.RakamYaz(T[4] - Bilanço, true);
         VSc_Amort.Maximum = Math.Max(0, AmortRk.Count - 1);
         VSc_Amort.Enabled = AmortRk.Count > AmortSatir;
-        AtikPaneliHazirla(Pnl_Amort);
+        AtikPaneliHazirla();
         AmortYaz();
         ÖzetiYaz(T[0], T[4]);
     }
