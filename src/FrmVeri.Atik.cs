@@ -10,7 +10,6 @@ public partial class FrmVeri
     private const int DemSatir = 14;      // Pnl_Dem'de görünen kıymet satırı
     private const int AmortSatir = 10;    // Pnl_Amort'ta görünen satır
     private TextBox[,] DemTxt;            // [satır, kolon]: ayrım, tarih, bilanço, R.O.F.M., esas, düzeltilmiş, fark, b.amortisman
-    private Button[,] DemBtn;             // [satır, 0] R.O.F.M., [satır, 1] amortisman detayı
     private TextBox[] DemTop;
     private TextBox[,] AmortTxt;
     private TextBox[] AmortTop;
@@ -99,12 +98,12 @@ public partial class FrmVeri
         P.BringToFront();
     }
 
-    private TextBox AtikKutusu(Control Sahip, Label Başlik, int y, bool Yazilir, int En = 102)
+    private TextBox AtikKutusu(Control Sahip, Label Başlik, int y, bool Yazilir)
     {
         var T = new TextBox();
         T.Parent = Sahip;
         T.Location = new Point(Başlik.Left, y);
-        T.Width = Math.Min(En, Başlik.Width);
+        T.Width = Başlik.Width;
         T.ReadOnly = !Yazilir;
         T.TabStop = Yazilir;
         T.BackColor = Yazilir ? Color.White : Color.Bisque;
@@ -112,43 +111,32 @@ public partial class FrmVeri
         return T;
     }
 
-    private Button AtikDüğmesi(Label Başlik, int s, EventHandler Olay, string Bilgi)
-    {
-        var D = new Button();
-        D.Parent = Pnl_Dem;
-        D.Location = new Point(Başlik.Left + 102, 17 + s * 20);
-        D.Size = new Size(18, 20);
-        D.Text = "…";
-        D.TabStop = false;
-        D.Cursor = Cursors.Hand;
-        D.Tag = new Point(0, s);
-        D.Click += Olay;
-        TBilgi.SetToolTip(D, Bilgi);
-        return D;
-    }
-
     //==== Pnl_Dem: hesabın kıymetleri
     private void DemSatirlariniOluştur()
     {
         Label[] B = { label64, label66, label59, label65, label62, label57, label61, label60 };
         DemTxt = new TextBox[DemSatir, 8];
-        DemBtn = new Button[DemSatir, 2];
         DemTop = new TextBox[8];
         for (int s = 0; s < DemSatir; s++)
-        {
             for (int k = 0; k < 8; k++)
             {
-                TextBox T = AtikKutusu(Pnl_Dem, B[k], 17 + s * 20, k < 4);
+                TextBox T = AtikKutusu(Pnl_Dem, B[k], 17 + s * 20, k < 3);
                 if (k == 0) T.TextAlign = HorizontalAlignment.Left;
                 if (k == 1) T.TextAlign = HorizontalAlignment.Center;
                 T.Tag = new Point(k, s);
                 T.Enter += Dem_Enter;
-                if (k < 4) T.TextChanged += Dem_TextChanged;
-                if (k == 2 || k == 3) T.Leave += Txt_AH2_Leave;
+                if (k < 3) T.TextChanged += Dem_TextChanged;
+                if (k == 2) T.Leave += Txt_AH2_Leave;
                 DemTxt[s, k] = T;
             }
-            DemBtn[s, 0] = AtikDüğmesi(B[3], s, Dem_Rofm_Click, "R.O.F.M. ve yeniden değerleme");
-            DemBtn[s, 1] = AtikDüğmesi(B[7], s, Dem_Amort_Click, "Amortisman detayları");
+        // R.O.F.M. ve birikmiş amortisman tıklanınca ara pencerede girilir
+        for (int s = 0; s < DemSatir; s++)
+        {
+            DemTxt[s, 3].Click += Dem_Rofm_Click;
+            DemTxt[s, 7].Click += Dem_Amort_Click;
+            DemTxt[s, 3].Cursor = DemTxt[s, 7].Cursor = Cursors.Hand;
+            TBilgi.SetToolTip(DemTxt[s, 3], "R.O.F.M. ve yeniden değerleme için tıklayın");
+            TBilgi.SetToolTip(DemTxt[s, 7], "Amortisman detayları için tıklayın");
         }
         for (int k = 2; k < 8; k++) DemTop[k] = AtikKutusu(Pnl_Dem, B[k], label10.Top, false);
         VSc_Dem.SmallChange = 1;
@@ -165,7 +153,6 @@ public partial class FrmVeri
         for (int s = 0; s < DemSatir; s++)
         {
             DemTxt[s, 7].Visible = Amortisman;
-            DemBtn[s, 1].Visible = Amortisman;
         }
         int n = AtikDetay.GetLength(0);
         for (int i = 0; i < n; i++)
@@ -188,8 +175,6 @@ public partial class FrmVeri
         int i = VSc_Dem.Value + s;
         bool Var = i < AtikDetay.GetLength(0);
         for (int k = 0; k < 8; k++) DemTxt[s, k].Enabled = Var;
-        DemBtn[s, 0].Enabled = Var;
-        DemBtn[s, 1].Enabled = Var;
         if (!Var) return;
         Enf_Düz._Atik At = AtikDetay[i, DnmKonum];
         bool Eski = AtikYaziliyor;
@@ -199,9 +184,8 @@ public partial class FrmVeri
             DemTxt[s, 0].Text = At.Ayrim;
             DemTxt[s, 1].Text = At.Amort.Iktisap == DateTime.MinValue ? "" : At.Amort.Iktisap.ToString("dd.MM.yyyy");
             DemTxt[s, 2].Text = Genel.RakamYaz(At.Rakam[0], true, true);
-            DemTxt[s, 3].Text = Genel.RakamYaz(At.Rakam[1], true, true);
         }
-        for (int k = 4; k < 8; k++) DemTxt[s, k].Text = Genel.RakamYaz(At.Rakam[k - 2], true, true);
+        for (int k = 3; k < 8; k++) DemTxt[s, k].Text = Genel.RakamYaz(At.Rakam[k - 2], true, true);
         string Kat = At.Rakam[0] == 0 ? "" : "Düzeltme katsayısı: " + AtikKatsayisi(At).ToString("0.000000")
             + (At.Tenzil.YDTip > 0 ? " (" + YdAdlari[At.Tenzil.YDTip] + ")" : "");
         TBilgi.SetToolTip(DemTxt[s, 1], Kat);
@@ -239,7 +223,6 @@ public partial class FrmVeri
                 At.Amort.Iktisap = Convert.ToDateTime(T.Text);
                 break;
             case 2: At.Rakam[0] = Genel.RakamDeğeri(T.Text); break;
-            case 3: At.Rakam[1] = Genel.RakamDeğeri(T.Text); break;
         }
         AtikDetay[i, DnmKonum] = AtikHesapla(At);
         DemSatiriYaz(P.Y, false);
@@ -469,7 +452,7 @@ public partial class FrmVeri
         for (int s = 0; s < AmortSatir; s++)
             for (int k = 0; k < 6; k++)
             {
-                AmortTxt[s, k] = AtikKutusu(Pnl_Amort, B[k], label71.Bottom + s * 20, false, 94);
+                AmortTxt[s, k] = AtikKutusu(Pnl_Amort, B[k], label71.Bottom + s * 20, false);
                 if (k == 0) AmortTxt[s, k].TextAlign = HorizontalAlignment.Left;
             }
         for (int k = 1; k < 6; k++) AmortTop[k] = AtikKutusu(Pnl_Amort, B[k], label75.Top, false);
@@ -529,7 +512,6 @@ public partial class FrmVeri
     private void AtikListesi()
     {
         GridTasarla.Atik_Liste(Grid_Liste);
-        Lbl_Excel_Kalip2.Visible = true;
         for (int i = 0; i < AtikDetay.GetLength(0); i++)
         {
             Enf_Düz._Atik At = AtikDetay[i, DnmKonum];

@@ -76,7 +76,7 @@ public class AtikTests : IDisposable
     // Satırın amortisman detayını açar, bilgileri girer
     void DetayAç(int s, string BAmort, int Ömür, bool Azalan = false, bool Kıst = false)
     {
-        Çağır("Dem_Amort_Click", Al<Button[,]>("DemBtn")[s, 1], EventArgs.Empty);
+        Çağır("Dem_Amort_Click", Al<TextBox[,]>("DemTxt")[s, 7], EventArgs.Empty);
         Al<ComboBox>("Cmb_Ömür").SelectedIndex = Ömür - 2;
         Al<RadioButton>(Azalan ? "RB_31" : "RB_30").Checked = true;
         Al<CheckBox>("Chk_Kist").Checked = Kıst;
@@ -151,7 +151,7 @@ public class AtikTests : IDisposable
     {
         KıymetYaz(0, "Bina", "10.05.2015", "100.000,00");
         double Yok = Kıymet(0).Rakam[3];
-        Çağır("Dem_Rofm_Click", Al<Button[,]>("DemBtn")[0, 0], EventArgs.Empty);
+        Çağır("Dem_Rofm_Click", Al<TextBox[,]>("DemTxt")[0, 3], EventArgs.Empty);
         Al<RadioButton>("Rb_Yd_2021").Checked = true;
         Al<TextBox>("Txt_I4").Text = "10.000,00";
         Çağır("AtikIndirilecekAl");
