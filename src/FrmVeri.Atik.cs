@@ -78,24 +78,13 @@ public partial class FrmVeri
     }
 
     //==== Yerleşim
-    // Detay paneli sihirbazca (DetayEkrani) yerleştirilir; açık ara pencereler kapanır
+    // Detay paneli sihirbazca (DetayEkrani) yerleştirilir; başka hesaba geçilince kaydırma başa döner
     private void AtikPaneliHazirla()
     {
-        Pnl_AmortDetay.Visible = false;
-        Pnl_AG.Visible = false;
-        Pnl_Dem.Enabled = true;
         if (SonAtikHs == AktifHs) return;
         SonAtikHs = AktifHs;
         VSc_Dem.Value = 0;
         VSc_Amort.Value = 0;
-    }
-
-    private void AraPaneliGöster(Panel P, Control Üstü)
-    {
-        P.Parent = Üstü.Parent;
-        P.Location = new Point(Üstü.Left + Math.Max(0, (Üstü.Width - P.Width) / 2), Üstü.Top + 20);
-        P.Visible = true;
-        P.BringToFront();
     }
 
     private TextBox AtikKutusu(Control Sahip, Label Başlik, int y, bool Yazilir)
@@ -235,29 +224,17 @@ public partial class FrmVeri
         DemYaz();
     }
 
-    // R.O.F.M. ve yeniden değerleme Pnl_Indirilecek'te girilir
+    // R.O.F.M. ve yeniden değerleme Pnl_Indirilecek'te girilir (BtnAktar_4 satıra yazar)
     private void Dem_Rofm_Click(object sender, EventArgs e)
     {
-        AktifAtik = VSc_Dem.Value + ((Point)((Control)sender).Tag).Y;
-        Enf_Düz._Atik At = AtikDetay[AktifAtik, DnmKonum];
+        StokSatir = VSc_Dem.Value + ((Point)((Control)sender).Tag).Y;
+        Enf_Düz._Atik At = AtikDetay[StokSatir, DnmKonum];
         Txt_I4.Text = Genel.RakamYaz(At.Rakam[1], true, true);
         Rb_Yd_Yok.Checked = At.Tenzil.YDTip == 0;
         Rb_Yd_2018.Checked = At.Tenzil.YDTip == 1;
         Rb_Yd_2021.Checked = At.Tenzil.YDTip == 2;
         label14.Visible = Rb_Yd_Yok.Visible = Rb_Yd_2018.Visible = Rb_Yd_2021.Visible = true;
-        AraPaneliGöster(Pnl_Indirilecek, Pnl_Dem);
-    }
-
-    // Pnl_Indirilecek onaylanınca (BtnAktar_4) ATİK hesabında çağrılır
-    private void AtikIndirilecekAl()
-    {
-        Enf_Düz._Atik At = AtikDetay[AktifAtik, DnmKonum];
-        At.Rakam[1] = Genel.RakamDeğeri(Txt_I4.Text);
-        At.Tenzil.YDTip = Rb_Yd_2018.Checked ? 1 : Rb_Yd_2021.Checked ? 2 : 0;
-        AtikDetay[AktifAtik, DnmKonum] = AtikHesapla(At);
-        Pnl_Indirilecek.Visible = false;
-        DemYaz();
-        Kaydet_Hazirla();
+        AraPencereGöster(Pnl_Indirilecek);
     }
 
     //==== Pnl_AmortDetay: bir kıymetin amortismanı
@@ -291,8 +268,7 @@ public partial class FrmVeri
         Txt_AH8.Text = Genel.RakamYaz(At.Rakam[7], true);
         AtikYaziliyor = false;
         DetayHesapla();
-        Pnl_Dem.Enabled = false;
-        AraPaneliGöster(Pnl_AmortDetay, Pnl_Dem);
+        AraPencereGöster(Pnl_AmortDetay);
     }
 
     private void DetayHesapla()
@@ -391,9 +367,7 @@ public partial class FrmVeri
     // Pic_Kapat_2 ve BtnVazgeç_5: değişiklikler alınmaz
     private void Pic_Kapat_2_Click(object sender, EventArgs e)
     {
-        Pnl_AG.Visible = false;
-        Pnl_AmortDetay.Visible = false;
-        Pnl_Dem.Enabled = true;
+        AraPencereKapat(Pnl_AmortDetay);
     }
 
     //==== Pnl_AG: ayrılması gereken amortisman tablosu
@@ -428,8 +402,7 @@ public partial class FrmVeri
                     Genel.RakamYaz(P.Kist, true, true), Genel.RakamYaz(P.KKEG, true, true), Genel.RakamYaz(Birikmiş, true));
             }
         Txt_AG.Text = Genel.RakamYaz(Birikmiş, true);
-        Pnl_AmortDetay.Enabled = false;
-        AraPaneliGöster(Pnl_AG, Pnl_AmortDetay);
+        AraPencereGöster(Pnl_AG);
     }
 
     private void Lbl_Excel_Avantaj_Click(object sender, EventArgs e)
@@ -439,8 +412,8 @@ public partial class FrmVeri
 
     private void Pic_Kapat_A_Click(object sender, EventArgs e)
     {
-        Pnl_AG.Visible = false;
-        Pnl_AmortDetay.Enabled = true;
+        AraPencereKapat(Pnl_AG);
+        SahipEtkin(Pnl_AmortDetay, true);
     }
 
     //==== Pnl_Amort: birikmiş amortisman hesabı (bilgi amaçlı)

@@ -392,7 +392,7 @@ public partial class FrmVeri
     {
         Rofm.Visible = false;
         AraPencereKapat(Pnl_Indirilecek);
-        if (!Ana.BlHs[AktifHs].Atik) StokSatirlariGöster();
+        if (Ana.BlHs[AktifHs].Atik) AtikEkrani(); else StokSatirlariGöster();
     }
 }
 }

@@ -154,10 +154,11 @@ public class AtikTests : IDisposable
         Çağır("Dem_Rofm_Click", Al<TextBox[,]>("DemTxt")[0, 3], EventArgs.Empty);
         Al<RadioButton>("Rb_Yd_2021").Checked = true;
         Al<TextBox>("Txt_I4").Text = "10.000,00";
-        Çağır("AtikIndirilecekAl");
+        Tıkla("BtnAktar_4", "BtnAktar_4_Click");
         Assert.Equal((2, 90000d), (Kıymet(0).Tenzil.YDTip, Kıymet(0).Rakam[2]));
         Assert.Equal(Math.Round(90000 * Math.Round(Katsayı("2021-06"), 6), 2), Kıymet(0).Rakam[3]);
         Assert.True(Kıymet(0).Rakam[3] < Yok * 0.9);
+        Assert.Equal(Genel.RakamYaz(Kıymet(0).Rakam[3], true), Al<TextBox[,]>("DemTxt")[0, 5].Text);
     }
 
     [Fact]
