@@ -139,10 +139,7 @@ public partial class FrmVeri
         bool Amortisman = Ana.BlHs[AktifHs].Hs != "250";
         label60.Visible = Amortisman;
         DemTop[7].Visible = Amortisman;
-        for (int s = 0; s < DemSatir; s++)
-        {
-            DemTxt[s, 7].Visible = Amortisman;
-        }
+        for (int s = 0; s < DemSatir; s++) DemTxt[s, 7].Visible = Amortisman;
         int n = AtikDetay.GetLength(0);
         for (int i = 0; i < n; i++)
             if (AtikDetay[i, DnmKonum].Rakam[0] != 0) AtikDetay[i, DnmKonum] = AtikHesapla(AtikDetay[i, DnmKonum]);
