@@ -59,6 +59,7 @@ public class Uc_Mizandan : UserControl
         Txt_Mizan.ScrollBars = ScrollBars.Both;
         Txt_Mizan.WordWrap = false;
         Txt_Mizan.AcceptsTab = true;
+        Txt_Mizan.AcceptsReturn = true;
         Txt_Mizan.Dock = DockStyle.Fill;
         Panel Alt = new Panel { Dock = DockStyle.Bottom, Height = 34 };
         Btn_Aktar.Text = "Aktar";
