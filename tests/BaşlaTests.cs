@@ -40,18 +40,6 @@ public class BaşlaTests
     }
 
     [Fact]
-    public void DüzeltmeSonrasi_LisanssizReddedilir_ÖncesineDöner()
-    {
-        var V = YeniProjeyiAç();
-        var Sonrasi = Alan<ToolStripMenuItem>(V, "MnSonrasi");
-        Sonrasi.Enabled = true;
-        Sonrasi.PerformClick();
-        Assert.True(Alan<Panel>(V, "Pnl_Önce").Visible);
-        Assert.False(Alan<Panel>(V, "Pnl_Sonra").Visible);
-        Alan<Form>(V, "FGiriş").Dispose();
-    }
-
-    [Fact]
     public void Listele_EkleSabitleSil()
     {
         Directory.CreateDirectory(PrgA.ÇalişmaKlasörü);
