@@ -343,17 +343,18 @@ public partial class FrmVeri
         AraPencereGöster(Pnl_Indirilecek);
     }
 
-    // R.O.F.M. stok detayının bilanço değerini aşamaz
+    // R.O.F.M. detayın bilanço değerini aşamaz
     private void Txt_I1_TextChanged(object sender, EventArgs e)
     {
-        BtnAktar_4.Enabled = Ana.BlHs[AktifHs].Atik || Genel.RakamDeğeri(Txt_I4.Text) <= StokAl(StokSatir).Rakam[0];
+        double Bl = Ana.BlHs[AktifHs].Atik ? AtikDetay[AktifAtik, DnmKonum].Rakam[0] : StokAl(StokSatir).Rakam[0];
+        BtnAktar_4.Enabled = Genel.RakamDeğeri(Txt_I4.Text) <= Bl;
     }
 
     private void BtnRofm_Click(object sender, EventArgs e)
     {
         Rofm.KatsayiÖğren = T => ÖzelKatsayiÖğren(T, 0);
         Rofm.MaxTarih = BilançoTarihi();
-        Rofm.Parent = Pnl_Düzeltme;
+        Rofm.Parent = Pnl_Indirilecek.Parent;
         Rofm.Location = Pnl_Indirilecek.Location;
         Rofm.Enabled = true;
         Rofm.Visible = true;
@@ -368,22 +369,10 @@ public partial class FrmVeri
 
     private void BtnAktar_4_Click(object sender, EventArgs e)
     {
-        if (Ana.BlHs[AktifHs].Atik)
-        {
-            Enf_Düz._Atik At = Ana.BlHs[AktifHs].AtikDetay[StokSatir, DnmKonum];
-            At.Rakam[1] = Genel.RakamDeğeri(Txt_I4.Text);
-            At.Tenzil.YDTip = Rb_Yd_2018.Checked ? 1 : Rb_Yd_2021.Checked ? 2 : 0;
-            At.Rakam[2] = At.Rakam[0] - At.Rakam[1];
-            At.Rakam[3] = Math.Round(At.Rakam[2] * ÖzelKatsayiÖğren(At.Amort.Iktisap, At.Tenzil.YDTip), 2);
-            At.Rakam[4] = At.Rakam[3] - At.Rakam[2];
-            Ana.BlHs[AktifHs].AtikDetay[StokSatir, DnmKonum] = At;
-        }
-        else
-        {
-            Enf_Düz._Stok St = StokAl(StokSatir);
-            St.Rakam[1] = Genel.RakamDeğeri(Txt_I4.Text);
-            StokYaz(StokSatir, St);
-        }
+        if (Ana.BlHs[AktifHs].Atik) { AtikIndirilecekAl(); return; }
+        Enf_Düz._Stok St = StokAl(StokSatir);
+        St.Rakam[1] = Genel.RakamDeğeri(Txt_I4.Text);
+        StokYaz(StokSatir, St);
         Kaydet_Hazirla();
         Pic_Kapat_4_Click(sender, e);
     }
