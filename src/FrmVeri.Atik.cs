@@ -224,14 +224,24 @@ public partial class FrmVeri
     // R.O.F.M. ve yeniden değerleme Pnl_Indirilecek'te girilir (BtnAktar_4 satıra yazar)
     private void Dem_Rofm_Click(object sender, EventArgs e)
     {
-        StokSatir = VSc_Dem.Value + ((Point)((Control)sender).Tag).Y;
-        Enf_Düz._Atik At = AtikDetay[StokSatir, DnmKonum];
+        AktifAtik = VSc_Dem.Value + ((Point)((Control)sender).Tag).Y;
+        Enf_Düz._Atik At = AtikDetay[AktifAtik, DnmKonum];
         Txt_I4.Text = Genel.RakamYaz(At.Rakam[1], true, true);
         Rb_Yd_Yok.Checked = At.Tenzil.YDTip == 0;
         Rb_Yd_2018.Checked = At.Tenzil.YDTip == 1;
         Rb_Yd_2021.Checked = At.Tenzil.YDTip == 2;
         label14.Visible = Rb_Yd_Yok.Visible = Rb_Yd_2018.Visible = Rb_Yd_2021.Visible = true;
         AraPencereGöster(Pnl_Indirilecek);
+    }
+
+    private void AtikIndirilecekAl()
+    {
+        Enf_Düz._Atik At = AtikDetay[AktifAtik, DnmKonum];
+        At.Rakam[1] = Genel.RakamDeğeri(Txt_I4.Text);
+        At.Tenzil.YDTip = Rb_Yd_2018.Checked ? 1 : Rb_Yd_2021.Checked ? 2 : 0;
+        AtikDetay[AktifAtik, DnmKonum] = At;
+        Kaydet_Hazirla();
+        Pic_Kapat_4_Click(null, EventArgs.Empty);
     }
 
     //==== Pnl_AmortDetay: bir kıymetin amortismanı

@@ -346,8 +346,6 @@ public partial class FrmVeri
     // R.O.F.M. detayın bilanço değerini aşamaz
     private void Txt_I1_TextChanged(object sender, EventArgs e)
     {
-        double Bl = Ana.BlHs[AktifHs].Atik ? AtikDetay[AktifAtik, DnmKonum].Rakam[0] : StokAl(StokSatir).Rakam[0];
-        BtnAktar_4.Enabled = Genel.RakamDeğeri(Txt_I4.Text) <= Bl;
     }
 
     private void BtnRofm_Click(object sender, EventArgs e)
