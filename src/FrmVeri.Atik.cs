@@ -87,19 +87,6 @@ public partial class FrmVeri
         VSc_Amort.Value = 0;
     }
 
-    private TextBox AtikKutusu(Control Sahip, Label Başlik, int y, bool Yazilir)
-    {
-        var T = new TextBox();
-        T.Parent = Sahip;
-        T.Location = new Point(Başlik.Left, y);
-        T.Width = Başlik.Width;
-        T.ReadOnly = !Yazilir;
-        T.TabStop = Yazilir;
-        T.BackColor = Yazilir ? Color.White : Color.Bisque;
-        T.TextAlign = HorizontalAlignment.Right;
-        return T;
-    }
-
     //==== Pnl_Dem: hesabın kıymetleri
     private void DemSatirlariniOluştur()
     {
@@ -109,7 +96,7 @@ public partial class FrmVeri
         for (int s = 0; s < DemSatir; s++)
             for (int k = 0; k < 8; k++)
             {
-                TextBox T = AtikKutusu(Pnl_Dem, B[k], 17 + s * 20, k < 3);
+                TextBox T = SütunKutusu(Pnl_Dem, B[k], 17 + s * 20, k < 3);
                 if (k == 0) T.TextAlign = HorizontalAlignment.Left;
                 if (k == 1) T.TextAlign = HorizontalAlignment.Center;
                 T.Tag = new Point(k, s);
@@ -127,7 +114,7 @@ public partial class FrmVeri
             TBilgi.SetToolTip(DemTxt[s, 3], "R.O.F.M. ve yeniden değerleme için tıklayın");
             TBilgi.SetToolTip(DemTxt[s, 7], "Amortisman detayları için tıklayın");
         }
-        for (int k = 2; k < 8; k++) DemTop[k] = AtikKutusu(Pnl_Dem, B[k], label10.Top, false);
+        for (int k = 2; k < 8; k++) DemTop[k] = SütunKutusu(Pnl_Dem, B[k], label10.Top, false);
         VSc_Dem.SmallChange = 1;
         VSc_Dem.LargeChange = DemSatir;
     }
@@ -432,10 +419,10 @@ public partial class FrmVeri
         for (int s = 0; s < AmortSatir; s++)
             for (int k = 0; k < 6; k++)
             {
-                AmortTxt[s, k] = AtikKutusu(Pnl_Amort, B[k], label71.Bottom + s * 20, false);
+                AmortTxt[s, k] = SütunKutusu(Pnl_Amort, B[k], label71.Bottom + s * 20, false);
                 if (k == 0) AmortTxt[s, k].TextAlign = HorizontalAlignment.Left;
             }
-        for (int k = 1; k < 6; k++) AmortTop[k] = AtikKutusu(Pnl_Amort, B[k], label75.Top, false);
+        for (int k = 1; k < 6; k++) AmortTop[k] = SütunKutusu(Pnl_Amort, B[k], label75.Top, false);
         VSc_Amort.SmallChange = 1;
         VSc_Amort.LargeChange = AmortSatir;
     }

@@ -97,11 +97,19 @@ public partial class FrmVeri
         Txt_Oz2.Leave += Txt_AH2_Leave;
     }
 
+    // Detay panellerinde sütun başlığının altına hizalı rakam kutusu (yazılamayanlar renkli)
+    private TextBox SütunKutusu(Control Sahip, Label Başlik, int y, bool Yazilir)
+    {
+        var T = new TextBox { Location = new Point(Başlik.Left, y), Width = Başlik.Width, ReadOnly = !Yazilir, TabStop = Yazilir,
+            TextAlign = HorizontalAlignment.Right, BackColor = Yazilir ? Color.White : Color.Bisque };
+        Sahip.Controls.Add(T);
+        return T;
+    }
+
     private TextBox GenelKutu(Label Sütun, int Y, bool Salt)
     {
-        var T = new TextBox { Location = new Point(Sütun.Left, Y), Width = Sütun.Width, ReadOnly = Salt, TabStop = !Salt, TextAlign = HorizontalAlignment.Right, BackColor = Salt ? Color.Bisque : Color.White };
+        var T = SütunKutusu(Pnl_Genel, Sütun, Y, !Salt);
         if (!Salt) T.Leave += Txt_AH2_Leave;
-        Pnl_Genel.Controls.Add(T);
         return T;
     }
 

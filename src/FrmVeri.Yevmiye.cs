@@ -13,7 +13,7 @@ public partial class FrmVeri
     // Aktif hesaplar borç, pasif hesaplar alacak kalanlıdır; düzenleyici (-) hesaplar tersine
     private static bool BorçKalanli(string Hs)
     {
-        return (Hs[0] <= '2') != YevMadde.HesapAdiÖğren(Hs).EndsWith("(-)");
+        return (Hs[0] <= '2') != Array.Find(MaliTablo.HesapPlani(), H => H.Kod == Hs).Ters;
     }
 
     // Düzeltilen her hesabın farkı 698 karşılığında: borç kalanlı hesabın artışı hesaba borç, 698'e alacak; azalışı ya da

@@ -5,8 +5,7 @@ using System.Windows.Forms;
 
 public class MaliTablo
 {
-    public const int KolonSayisi = 28;   // 2020-2026 arası her yılın dört çeyreği
-    private const int IlkYil = 2020;     // 0. kolon: 2020 1. çeyrek; kolon = (yıl - 2020) * 4 + çeyrek - 1
+    public const int KolonSayisi = 28;   // 2020-2026 arası her yılın dört çeyreği; kolon = (yıl - Enf_Düz.IlkSene) * 4 + çeyrek - 1
 
     public struct _Hesap
     {
@@ -20,7 +19,7 @@ public class MaliTablo
     // CmbÇeyrek: 0 = "4. Çeyrek" ... 3 = "1. Çeyrek"; CmbYil: yıl metni
     public static int KolonÖğren(ComboBox Çeyrek, ComboBox Yil, bool Cari)
     {
-        int Sene = Genel.SayiDeğeri(Yil.Text) - IlkYil;
+        int Sene = Genel.SayiDeğeri(Yil.Text) - Enf_Düz.IlkSene;
         if (!Cari) return Sene * 4 - 1;
         return Sene * 4 + 3 - Math.Max(Çeyrek.SelectedIndex, 0);
     }
