@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Enflasyon;
 using Xunit;
@@ -32,8 +31,8 @@ public class AtikTests : IDisposable
 
     static int Hesap(string Hs) { return Array.FindIndex(Ana.BlHs, H => H.Hs == Hs); }
     int Kn { get { return Al<int>("DnmKonum"); } }
-    T Al<T>(string Ad) { return (T)typeof(FrmVeri).GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(F); }
-    object Çağır(string Ad, params object[] P) { return typeof(FrmVeri).GetMethod(Ad, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, P); }
+    T Al<T>(string Ad) { return TestOrtam.Alan<T>(F, Ad); }
+    object Çağır(string Ad, params object[] P) { return TestOrtam.Çağır(F, Ad, P); }
     void Tıkla(string Kontrol, string Olay) { Çağır(Olay, Al<object>(Kontrol), EventArgs.Empty); }
     double Rakam(string Txt) { return Genel.RakamDeğeri(Al<TextBox>(Txt).Text); }
     Enf_Düz._Atik Kıymet(int i) { return Ana.BlHs[Hesap("254")].AtikDetay[i, Kn]; }
@@ -41,7 +40,7 @@ public class AtikTests : IDisposable
     // Sihirbaz hesabın ekranına gelir
     void Ekran(string Hs)
     {
-        typeof(FrmVeri).GetField("Aşama", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(F, Array.IndexOf(Al<int[]>("Aşamalar"), Hesap(Hs)) + 1);
+        TestOrtam.AlanYaz(F, "Aşama", Array.IndexOf(Al<int[]>("Aşamalar"), Hesap(Hs)) + 1);
         Çağır("AşamasınaGöreEkran");
     }
 
@@ -181,7 +180,7 @@ public class AtikTests : IDisposable
     [InlineData("250", 9, "Düzeltme Farkı (F=E-A)")]
     public void BoşExcelKalıbı_Sütunlar(string Hs, int Sütun, string Son)
     {
-        typeof(FrmVeri).GetField("AktifHs", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(F, Hesap(Hs));
+        TestOrtam.AlanYaz(F, "AktifHs", Hesap(Hs));
         string[] X = Excel(() => Tıkla("Lbl_Excel_Kalip2", "Lbl_Excel_Kalip2_Click"));
         string[] Başlık = X[1].Split('\t');
         Assert.Equal(new[] { "# Sheet: ATİK", "Ayrım No" }, new[] { X[0], Başlık[0] });

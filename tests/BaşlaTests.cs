@@ -1,14 +1,11 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Enflasyon;
 using Xunit;
 
 public class BaşlaTests
 {
-    private static T Alan<T>(object Nesne, string Ad) => (T)Nesne.GetType().GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Nesne);
-
     private static FrmVeri YeniProjeyiAç()
     {
         TestOrtam.MesajlariKapat();
@@ -20,10 +17,10 @@ public class BaşlaTests
         var G = new FrmGiriş();
         G.Show();
         Assert.True(G.Visible);
-        typeof(FrmGiriş).GetMethod("Lbl_Yeni_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(G, new object[] { null, null });
+        TestOrtam.Çağır(G, "Lbl_Yeni_Click", null, null);
         var V = Application.OpenForms.OfType<FrmVeri>().Last(F => F.Visible);
         Assert.False(G.Visible);
-        Assert.True(Alan<Panel>(V, "Pnl_Önce").Visible);
+        Assert.True(TestOrtam.Alan<Panel>(V, "Pnl_Önce").Visible);
         return V;
     }
 
@@ -31,9 +28,9 @@ public class BaşlaTests
     public void Başlangiç_GirişEkrani_YeniProje_DosyaMenüsüGeriDöner()
     {
         var V = YeniProjeyiAç();
-        var G = Alan<Form>(V, "FGiriş");
+        var G = TestOrtam.Alan<Form>(V, "FGiriş");
         Assert.IsType<FrmGiriş>(G);
-        Alan<ToolStripMenuItem>(V, "MnDosya").PerformClick();
+        TestOrtam.Alan<ToolStripMenuItem>(V, "MnDosya").PerformClick();
         Assert.False(V.Visible);
         Assert.True(G.Visible);
         G.Dispose();    // veri ekranını bir sonraki açılış kapatır

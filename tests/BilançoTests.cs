@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Enflasyon;
 using Xunit;
@@ -9,8 +8,8 @@ using Xunit;
 public class BilançoTests
 {
     static DataGridView Izgara(Mt_Bilanço B) { return (DataGridView)B.Controls[0]; }
-    static object Üye(object O, string Ad) { return O.GetType().GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(O); }
-    static object Çağır(object O, string Ad, params object[] P) { return O.GetType().GetMethod(Ad, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(O, P); }
+    static object Üye(object O, string Ad) { return TestOrtam.Alan<object>(O, Ad); }
+    static object Çağır(object O, string Ad, params object[] P) { return TestOrtam.Çağır(O, Ad, P); }
 
     // Kullanıcı gibi hesabın hücresine yazar; giriş reddedilirse false
     static bool Gir(Mt_Bilanço B, string Hs, string Metin)

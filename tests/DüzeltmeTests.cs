@@ -24,21 +24,16 @@ public class DüzeltmeTests
 
     static int Hesap(string Hs) => Array.FindIndex(Ana.BlHs, H => H.Hs == Hs);
 
+    // Olay yöntemleri parametresiz çağrılırsa (null, EventArgs.Empty) alır
     static object Çağır(object F, string Ad, params object[] P)
     {
-        var M = typeof(Enflasyon.FrmVeri).GetMethod(Ad, BindingFlags.NonPublic | BindingFlags.Instance);
-        return M.Invoke(F, M.GetParameters().Length == 2 && P.Length == 0 ? new object[] { null, EventArgs.Empty } : P);
+        bool Olay = P.Length == 0 && F.GetType().GetMethod(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetParameters().Length == 2;
+        return TestOrtam.Çağır(F, Ad, Olay ? new object[] { null, EventArgs.Empty } : P);
     }
 
-    static T Kontrol<T>(object F, string Ad)
-    {
-        return (T)typeof(Enflasyon.FrmVeri).GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(F);
-    }
+    static T Kontrol<T>(object F, string Ad) => TestOrtam.Alan<T>(F, Ad);
 
-    static void Ayarla(object F, string Ad, object Değer)
-    {
-        typeof(Enflasyon.FrmVeri).GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(F, Değer);
-    }
+    static void Ayarla(object F, string Ad, object Değer) => TestOrtam.AlanYaz(F, Ad, Değer);
 
     [Theory]
     [InlineData("2023-03-15", 0, 2915.02 / 2147.44)]   // bu dönem girişi: giriş ayından

@@ -44,14 +44,14 @@ public class MizanTests
     {
         var F = new Enflasyon.FrmVeri(null, "");
         F.Show();
-        Kontrol<ComboBox>(F, "CmbYil").SelectedItem = "2023";
-        Kontrol<ComboBox>(F, "CmbÇeyrek").SelectedIndex = 0;
+        TestOrtam.Alan<ComboBox>(F, "CmbYil").SelectedItem = "2023";
+        TestOrtam.Alan<ComboBox>(F, "CmbÇeyrek").SelectedIndex = 0;
         TestOrtam.MesajlariKapat();
         Assert.True(Uc_Mizandan.Aktar(Mizan, "Yapıştırılan metinde"));
-        int Kn = MaliTablo.KolonÖğren(Kontrol<ComboBox>(F, "CmbÇeyrek"), Kontrol<ComboBox>(F, "CmbYil"), true);
+        int Kn = MaliTablo.KolonÖğren(TestOrtam.Alan<ComboBox>(F, "CmbÇeyrek"), TestOrtam.Alan<ComboBox>(F, "CmbYil"), true);
         Enf_Düz._BlHs Stok = Array.Find(Ana.BlHs, H => H.Hs == "153"), Atik = Array.Find(Ana.BlHs, H => H.Hs == "253");
         Assert.Equal(7500, Array.Find(Ana.BlHs, H => H.Hs == "100").Rakam[Kn]);
-        Assert.Equal(5000, Kontrol<Enflasyon.Mt_Bilanço>(F, "Bl").RakamÖğren("153", 0));
+        Assert.Equal(5000, TestOrtam.Alan<Enflasyon.Mt_Bilanço>(F, "Bl").RakamÖğren("153", 0));
         Assert.Equal(new double[] { 3000, 2000, 0 }, new[] { Stok.StokDetay[0, Kn].Rakam[0], Stok.StokDetay[1, Kn].Rakam[0], Stok.StokDetay[2, Kn].Rakam[0] });
         Assert.Equal("Torna", Atik.AtikDetay[1, Kn].Ayrim);
         Assert.Equal(20000, Atik.AtikDetay[1, Kn].Rakam[0]);
@@ -59,8 +59,6 @@ public class MizanTests
         F.Dispose();
         Uc_Mizandan.Aktarildi = null;
     }
-
-    static T Kontrol<T>(Form F, string Ad) => (T)F.GetType().GetField(Ad, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(F);
 
     [Fact]
     public void EDefter_BakiyelerVeFirmaBilgisi()

@@ -1,16 +1,14 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Enflasyon;
 using Xunit;
 
 public class ProjeTests
 {
-    static object Çağır(object F, string Ad, params object[] P) =>
-        F.GetType().GetMethod(Ad, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, P);
-    static T Kontrol<T>(Form F, string Ad) => (T)F.GetType().GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(F);
+    static object Çağır(object F, string Ad, params object[] P) => TestOrtam.Çağır(F, Ad, P);
+    static T Kontrol<T>(Form F, string Ad) => TestOrtam.Alan<T>(F, Ad);
     static int Hesap(string Hs) => Array.FindIndex(Ana.BlHs, H => H.Hs == Hs);
 
     // Program gibi: yeni proje ya da dosyadan açılan proje, yıl ve dönem seçilmiş olarak

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Enflasyon;
 using Xunit;
@@ -15,8 +14,8 @@ public class SonraTests : IDisposable
     public SonraTests() { F.Show(); }
     public void Dispose() => F.Dispose();
 
-    T Al<T>(string Ad) => (T)typeof(FrmVeri).GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(F);
-    void Çağır(string Ad, params object[] P) => typeof(FrmVeri).GetMethod(Ad, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, P);
+    T Al<T>(string Ad) => TestOrtam.Alan<T>(F, Ad);
+    void Çağır(string Ad, params object[] P) => TestOrtam.Çağır(F, Ad, P);
     static double Rakam_S(string Hs) => Ana.BlHs[YevmiyeTests.Hesap(Hs)].Rakam_S[Kn];
 
     [Fact]
@@ -46,7 +45,7 @@ public class SonraTests : IDisposable
         F = new FrmVeri(null, Dosya);
         F.Show();
         Assert.True(Al<ToolStripMenuItem>("MnSonrasi").Enabled);
-        typeof(FrmVeri).GetField("DnmKonum", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(F, Kn);
+        TestOrtam.AlanYaz(F, "DnmKonum", Kn);
         Çağır("PanelAktif", Al<Panel>("Pnl_Sonra"));
         Çağır("DüzeltmeSonrasi");
         Çağır("SonuçlariGöster");

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Enflasyon;
 using Xunit;
@@ -29,9 +28,9 @@ public class StokTests : IDisposable
 
     public void Dispose() { F.Dispose(); }
 
-    T Al<T>(string Ad) => (T)typeof(FrmVeri).GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(F);
-    void Yaz(string Ad, object D) => typeof(FrmVeri).GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(F, D);
-    object Çağir(string Ad, params object[] P) => typeof(FrmVeri).GetMethod(Ad, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, P);
+    T Al<T>(string Ad) => TestOrtam.Alan<T>(F, Ad);
+    void Yaz(string Ad, object D) => TestOrtam.AlanYaz(F, Ad, D);
+    object Çağir(string Ad, params object[] P) => TestOrtam.Çağır(F, Ad, P);
     void Tikla(string Ad) => Çağir(Ad, null, EventArgs.Empty);
     static double K(double Endeks) => Math.Round(2915.02 / Endeks, 6);   // Aralık 2023 endeksi / giriş ayı endeksi
     static readonly double BasitOrt = K(new[] { 2105.17, 2138.04, 2147.44, 2164.94, 2179.02, 2320.72, 2511.75, 2659.60, 2749.98, 2803.29, 2882.04, 2915.02 }.Average());
@@ -63,14 +62,14 @@ public class StokTests : IDisposable
     public void HesaplayicidanGelenRofm_KatsayidanÖnceDüşülür()
     {
         BlGir("10.000");
-        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Al<TextBox[]>("Stok_Rofm")[0], new object[] { EventArgs.Empty });
+        TestOrtam.Çağır(Al<TextBox[]>("Stok_Rofm")[0], "OnClick", EventArgs.Empty);
         Tikla("BtnRofm_Click");
         var R = Al<Enf_Rofm>("Rofm");
-        Func<string, object> Üye = Ad => typeof(Enf_Rofm).GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(R);
+        Func<string, object> Üye = Ad => TestOrtam.Alan<object>(R, Ad);
         ((TextBox)Üye("TxtKredi")).Text = "10.000";
         ((DateTimePicker)Üye("DtKredi")).Value = new DateTime(2023, 3, 15);
         ((TextBox)Üye("TxtGider")).Text = "5.000";
-        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Üye("BtnTamam"), new object[] { EventArgs.Empty });
+        TestOrtam.Çağır(Üye("BtnTamam"), "OnClick", EventArgs.Empty);
         double Rofm = Math.Round(10000 * (K(2147.44) - 1), 2);    // Mart - Aralık 2023 endeks değişimi, giderden az
         Assert.Equal(Genel.RakamYaz(Rofm, true), Al<TextBox>("Txt_I4").Text);
         Tikla("BtnAktar_4_Click");
@@ -86,13 +85,13 @@ public class StokTests : IDisposable
     public void RofmHesaplayici_KrediTutariKezEndeksDeğişimi(double Gider, int KrediAyi, double Beklenen)
     {
         var R = new Enf_Rofm { KatsayiÖğren = T => T.Month == 3 ? 1.4 : 1.0, MaxTarih = new DateTime(2023, 12, 31) };
-        Func<string, object> Üye = Ad => typeof(Enf_Rofm).GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(R);
+        Func<string, object> Üye = Ad => TestOrtam.Alan<object>(R, Ad);
         double Sonuç = -1;
         R.Tamam += (s, e) => Sonuç = R.Tutar;
         ((TextBox)Üye("TxtKredi")).Text = "10.000";
         ((TextBox)Üye("TxtGider")).Text = Genel.RakamYaz(Gider, true);
         ((DateTimePicker)Üye("DtKredi")).Value = new DateTime(2023, KrediAyi, 1);
-        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Üye("BtnTamam"), new object[] { EventArgs.Empty });
+        TestOrtam.Çağır(Üye("BtnTamam"), "OnClick", EventArgs.Empty);
         Assert.Equal(Beklenen, Sonuç);
     }
 

@@ -22,13 +22,19 @@ public static class TestOrtam
             foreach (Form F in new List<Form>(Application.OpenForms.Cast()))
                 if (F.GetType().Name == "MessageBoxForm")
                 {
-                    Mesajlar.Add((string)F.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(F));
+                    Mesajlar.Add(Alan<string>(F, "msgbox_text"));
                     F.DialogResult = Cevap;
                     F.Close();
                 }
         };
         Saat.Start();
     }
+
+    // Formların gizli alanları ve yöntemleri
+    const System.Reflection.BindingFlags Gizli = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+    public static T Alan<T>(object O, string Ad) => (T)O.GetType().GetField(Ad, Gizli).GetValue(O);
+    public static void AlanYaz(object O, string Ad, object Değer) => O.GetType().GetField(Ad, Gizli).SetValue(O, Değer);
+    public static object Çağır(object O, string Ad, params object[] P) => O.GetType().GetMethod(Ad, Gizli).Invoke(O, P);
 
     static IEnumerable<Form> Cast(this FormCollection C) { foreach (Form F in C) yield return F; }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Enflasyon;
@@ -28,7 +27,7 @@ public class YevmiyeTests : IDisposable
     {
         Ana.BlHs = Enf_Düz.Bl_HesapBilgileri();
         Ana.BlTarih = Enf_Düz.Bl_TarihBilgileri();
-        typeof(FrmVeri).GetField("DnmKonum", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(F, Kn);
+        TestOrtam.AlanYaz(F, "DnmKonum", Kn);
         foreach (string H in new[] { "100=500=450", "150=50=60", "153=300=360", "253=400=520", "257=100=130", "320=650=0", "500=500=600", "590=0=0" })
         {
             double[] R = H.Split('=').Select(double.Parse).ToArray();
@@ -43,8 +42,8 @@ public class YevmiyeTests : IDisposable
     }
 
     public static int Hesap(string Hs) => Array.FindIndex(Ana.BlHs, H => H.Hs == Hs);
-    T Al<T>(string Ad) => (T)typeof(FrmVeri).GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(F);
-    void Tıkla(string Olay, object Kontrol = null) => typeof(FrmVeri).GetMethod(Olay, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, new[] { Kontrol, EventArgs.Empty });
+    T Al<T>(string Ad) => TestOrtam.Alan<T>(F, Ad);
+    void Tıkla(string Olay, object Kontrol = null) => TestOrtam.Çağır(F, Olay, Kontrol, EventArgs.Empty);
 
     // Hesabın kayıttaki tutarı: borçta artı, alacakta eksi
     static double Tutar(YevMadde._Olay O, string Hs) =>
