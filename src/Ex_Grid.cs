@@ -590,6 +590,7 @@ public class Ex_Grid : DataGridView
 
     public void VarsayilanÖnDeğerler(int IlkEn = 42)
     {
+        CurrentCell = null;   // düzenlenen hücreden çıkılır: Mono sütunlar silinirken eski hücreden ayrılmaya çalışır
         Columns.Clear();
         RowHeadersWidth = IlkEn;
         ColumnHeadersHeight = 18;

@@ -89,7 +89,8 @@ public class FrmIndir : Form
 
     void Yükleme_Bitti(object sender, AsyncCompletedEventArgs e)
     {
-        if (BağimsizProgram == true)
+        if (e.Error != null) Genel.DosyaSil(YerelDosya);   // başarısız indirme boş dosya bırakır: sonraki istekte yeniden indirilsin
+        else if (BağimsizProgram == true)
         {
             string Kök = Harici_Program.KökÖğren();
             string KaynakDosya = Kök + Uygulama + @"\Indirilen\" + Uygulama + ".exe";

@@ -150,13 +150,21 @@ public partial class FrmVeri
         }
     }
 
-    private void EndeksHesaplamalari()
+    // Endeks dosyası indirilemediyse düzeltme katsayı 1 ile yapılmaz: false döner
+    private bool EndeksHesaplamalari()
     {
-        if (!Genel.DosyaVar(Enf_Düz.EndeksDosyasi)) new FrmIndir("Endeks Dosyası", false).ShowDialog();
-        if (Genel.DosyaVar(Enf_Düz.EndeksDosyasi)) Enf_Düz.EndeksOku(Enf_Düz.EndeksDosyasi);
+        // önceki başarısız indirmenin bıraktığı boş dosya da yeniden indirilir
+        if (!Genel.DosyaVar(Enf_Düz.EndeksDosyasi) || new System.IO.FileInfo(Enf_Düz.EndeksDosyasi).Length == 0) new FrmIndir("Endeks Dosyası", false).ShowDialog();
+        if (!Genel.DosyaVar(Enf_Düz.EndeksDosyasi))
+        {
+            Genel.Uyar("Endeks Dosyası isimli dosya indirilemedi!" + "\n\n" + "İnternet bağlantınızın en azından bir seferlik sorunsuz olması gerekir.", "Hata");
+            return false;
+        }
+        Enf_Düz.EndeksOku(Enf_Düz.EndeksDosyasi);
         DnmKonum = MaliTablo.KolonÖğren(CmbÇeyrek, CmbYil, true);
         DateTime BlTarih = Ana.BlTarih[DnmKonum];
         BasitOrtKatSayisi = Enf_Düz.BasitOrtKatsayi(DtTarih_O.Value.Date < BlTarih ? DtTarih_O.Value.Date : BlTarih.AddYears(-1), BlTarih);
+        return true;
     }
 
     // Ödenmiş sermaye (500 - 501) nominal tutarıyla kalır; düzeltme farkı 502 Sermaye Düzeltmesi Olumlu Farkları'na eklenir
@@ -189,8 +197,7 @@ public partial class FrmVeri
         if (Aşama == 0)
         {
             Bl_BilgileriAktar();
-            if (!string.IsNullOrEmpty(AktifPasifKontrolu(true))) return;
-            EndeksHesaplamalari();
+            if (!string.IsNullOrEmpty(AktifPasifKontrolu(true)) || !EndeksHesaplamalari()) return;
             AşamalariBelirle();
         }
         else if (Aşama <= Aşamalar.Length && !DetaylarTutuyor()) return;

@@ -202,7 +202,7 @@ public partial class FrmVeri
     {
         P.Parent = Pnl_Düzeltme;
         P.Location = new Point((Pnl_Düzeltme.Width - P.Width) / 2, (Pnl_Düzeltme.Height - P.Height) / 2);
-        P.Visible = true;
+        P.Visible = P.Enabled = true;
         SahipEtkin(P, true);
         P.BringToFront();
     }
@@ -343,7 +343,6 @@ public partial class FrmVeri
         AraPencereGöster(Pnl_Indirilecek);
     }
 
-    // R.O.F.M. detayın bilanço değerini aşamaz
     private void Txt_I1_TextChanged(object sender, EventArgs e)
     {
     }

@@ -39,7 +39,7 @@ public partial class FrmVeri : Form
         Uc_Mizandan._AltHesap[] A = Uc_Mizandan.AltHesap;
         if (A != null)
         {
-            EndeksHesaplamalari();
+            if (!EndeksHesaplamalari()) return;
             string Mesaj = "";
             bool ilkM = true;
             bool ilkMS = true;
@@ -605,7 +605,7 @@ public partial class FrmVeri : Form
                     {
                         PanelAktif(Pnl_Sonra);
                         ÖdenmişSermayeHesapla();
-                        EndeksHesaplamalari();
+                        if (!EndeksHesaplamalari()) { MnÖncesi.PerformClick(); break; }
                         DüzeltmeSonrasi();
                         SonuçlariGöster();
                     }

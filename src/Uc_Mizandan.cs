@@ -162,7 +162,8 @@ public class Uc_Mizandan : UserControl
                 for (int c = Hücre.GetLowerBound(1); c <= Hücre.GetUpperBound(1); c++)
                 {
                     object H = Hücre[r, c];
-                    Metin.Append(H is double ? Genel.RakamYaz((double)H, true) : Convert.ToString(H)).Append('\t');
+                    // ilk sütun hesap kodudur: sayı olarak tutulan kod (253, 153.01) tutar gibi yazılmaz
+                    Metin.Append(H is double && c > Hücre.GetLowerBound(1) ? Genel.RakamYaz((double)H, true) : Convert.ToString(H, System.Globalization.CultureInfo.InvariantCulture)).Append('\t');
                 }
                 Metin.Append('\n');
             }

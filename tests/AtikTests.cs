@@ -136,7 +136,9 @@ public class AtikTests : IDisposable
         // Kıst: 24.000 / 12 x 2 ay ertelenir
         Assert.Equal(new object[] { "6.000,00", "2.000,00", "4.000,00" }, new[] { G[1, 0].Value, G[2, 0].Value, G[3, 0].Value });
         Assert.Equal("42.000,00", Al<TextBox>("Txt_AG").Text);
+        Tıkla("Pic_Kapat_A", "Pic_Kapat_A_Click");
         Tıkla("Lbl_AmortHesap_2", "Lbl_AmortHesap_Click");
+        Assert.True(Al<Panel>("Pnl_AG").Enabled);   // kapatılıp yeniden açılan tablo kullanılabilir
         Assert.Equal(("2023/IV", "2026/IV"), (G[0, 0].Value, G[0, G.RowCount - 1].Value));
         Assert.Equal(Rakam("Txt_AH6"), Rakam("Txt_AG"), 2);
         string[] X = Excel(() => Tıkla("Lbl_Excel_Avantaj", "Lbl_Excel_Avantaj_Click"));

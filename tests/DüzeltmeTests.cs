@@ -125,6 +125,23 @@ public class DüzeltmeTests
     }
 
     [Fact]
+    public void DışListedenAl_HücresiDüzenlenenListeyiYenidenKurar()
+    {
+        var F = Hazirla("500=1000000");
+        Çağır(F, "AşamalariBelirle");
+        Ayarla(F, "Aşama", 1);
+        Çağır(F, "AşamasınaGöreEkran");
+        Çağır(F, "Lbl_Içeri_Click", Kontrol<Label>(F, "Lbl_Içeri"), EventArgs.Empty);
+        var G = Kontrol<Ex_Grid>(F, "Grid_Liste");
+        G.CurrentCell = G[1, 4];
+        G.BeginEdit(true);
+        G.EditingControl.Text = "123";
+        Çağır(F, "Lbl_Içeri_Click", Kontrol<Label>(F, "Lbl_Içeri"), EventArgs.Empty);
+        Assert.Equal(2, G.ColumnCount);
+        F.Dispose();
+    }
+
+    [Fact]
     public void Yardim_HesabinYaDaGrubununMetniniGösterir_MevzuatMenüsüAçılır()
     {
         var F = Hazirla("153=300");

@@ -29,6 +29,18 @@ public class MizanTests
         Assert.Equal(3000, Uc_Mizandan.AltHesap[0].Bakiye_Rakam);
     }
 
+    [Fact]
+    public void ExcelMizani_SayiOlanHesapKoduTutarSayilmaz()
+    {
+        // Excel stub'ının metin biçimi: "253" ve "153,01" kitapta sayı olarak tutulur
+        string Dosya = Path.GetTempFileName();
+        File.WriteAllText(Dosya, "253\tTesis, Makine ve Cihazlar\t300.000,00\n253.01\tKompresör\t300.000,00\n153,01\tUn\t2.000,00\n");
+        Assert.True(Uc_Mizandan.MizanOku(Uc_Mizandan.ExceldenMetin(Dosya)));
+        Assert.Equal(300000, Uc_Mizandan.AnaHesap["253"]);
+        Assert.Equal(2000, Uc_Mizandan.AnaHesap["153"]);
+        Assert.Equal(new[] { "253.01", "153.01" }, Array.ConvertAll(Uc_Mizandan.AltHesap, A => A.HesapKodu));
+    }
+
     [Theory]
     [InlineData("", "Aktarılacak mizan bulunamadı")]
     [InlineData("Hesap Adı\tBorç\nKasa\t100,00", "hesap kodu bulunamadı")]

@@ -68,4 +68,30 @@ public class SiteTests : IDisposable
 
         Assert.Equal(File.ReadAllText(Path.Combine(Dosyalar, "program", "dradeto_tools", "yavru", "yiufe.hlp")), File.ReadAllText(Yerel));
     }
+
+    [Fact]
+    public void Ileri_EndeksİndirilemezseUyarıpDurur_SiteDönünceİndirir()
+    {
+        File.WriteAllText(Enf_Düz.EndeksDosyasi, "");   // önceki başarısız indirmenin bıraktığı boş dosya
+        Enf_Düz.Endeks.Clear();
+        Site.Durdur();
+        var F = new Enflasyon.FrmVeri(null, "");
+        F.Show();
+        TestOrtam.Alan<System.Windows.Forms.ComboBox>(F, "CmbYil").SelectedItem = "2025";
+        TestOrtam.Alan<System.Windows.Forms.ComboBox>(F, "CmbÇeyrek").SelectedIndex = 0;
+        int Kn = MaliTablo.KolonÖğren(TestOrtam.Alan<System.Windows.Forms.ComboBox>(F, "CmbÇeyrek"), TestOrtam.Alan<System.Windows.Forms.ComboBox>(F, "CmbYil"), true);
+        Ana.BlHs[Array.FindIndex(Ana.BlHs, H => H.Hs == "153")].Rakam[Kn] = Ana.BlHs[Array.FindIndex(Ana.BlHs, H => H.Hs == "500")].Rakam[Kn] = 120000;
+        TestOrtam.Çağır(F, "MnDosya_Click", TestOrtam.Alan<object>(F, "MnDüzeltme"), EventArgs.Empty);
+        TestOrtam.MesajlariKapat();
+        TestOrtam.Çağır(F, "BtnIleri_Click", null, EventArgs.Empty);
+        Assert.StartsWith("Endeks Dosyası isimli dosya indirilemedi!", Assert.Single(TestOrtam.Mesajlar));
+        Assert.Equal(0, TestOrtam.Alan<int>(F, "Aşama"));
+        Assert.False(Genel.DosyaVar(Enf_Düz.EndeksDosyasi));
+
+        var Yeniden = new Sunucu(new Uri(Dradeto_Adres.Url).Port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dosyalar"));
+        try { TestOrtam.Çağır(F, "BtnIleri_Click", null, EventArgs.Empty); } finally { Yeniden.Durdur(); }
+        Assert.Equal("153", Ana.BlHs[TestOrtam.Alan<int>(F, "AktifHs")].Hs);
+        Assert.Equal(1.097115, TestOrtam.Alan<double>(F, "BasitOrtKatSayisi"));
+        F.Dispose();
+    }
 }
