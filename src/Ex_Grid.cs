@@ -380,7 +380,7 @@ public class Ex_Grid : DataGridView
     /// </summary>
     void _CellEndEdit(object sender, DataGridViewCellEventArgs e)
     {
-        if (CurrentCell != null)
+        if (CurrentCell != null && !Rows[e.RowIndex].IsNewRow)
         {
             DeğerFormatla(e.ColumnIndex, e.RowIndex, CurrentCell.Value);
             Değişti?.Invoke(this, e);

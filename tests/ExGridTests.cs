@@ -64,6 +64,23 @@ public class ExGridTests
     }
 
     [Fact]
+    public void YeniSatırdaBitenDüzenleme_YazılanıSilmez()   // satır henüz yeni satırken biten düzenleme hücreyi boşaltmaz
+    {
+        var G = new Ex_Grid();
+        GridTasarla.Atik_Liste(G);
+        using (var F = new Form())
+        {
+            F.Controls.Add(G);
+            F.Show();
+            G.CurrentCell = G[0, G.NewRowIndex];
+            G.BeginEdit(true);
+            G.EditingControl.Text = "Torna";
+            G.CurrentCell = G[1, 0];
+            Assert.Equal("Torna", G[0, 0].Value);
+        }
+    }
+
+    [Fact]
     public void ExceleVer_SayfayaBaşlıkVeSatırlarYazılır()
     {
         var G = Hesaplar();

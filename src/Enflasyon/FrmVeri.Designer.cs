@@ -324,6 +324,7 @@ namespace Enflasyon
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.MnGeriBildirim = new System.Windows.Forms.ToolStripMenuItem();
             this.MnFilm = new System.Windows.Forms.ToolStripMenuItem();
+            this.MnLisanslama = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.MnHakkinda = new System.Windows.Forms.ToolStripMenuItem();
             this.Başlik = new Başlik();
@@ -1402,6 +1403,7 @@ namespace Enflasyon
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripMenuItem MnGeriBildirim;
         private System.Windows.Forms.ToolStripMenuItem MnFilm;
+        private System.Windows.Forms.ToolStripMenuItem MnLisanslama;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripMenuItem MnHakkinda;
         private Başlik Başlik;

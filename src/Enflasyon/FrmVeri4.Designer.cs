@@ -831,6 +831,7 @@ namespace Enflasyon
             this.toolStripSeparator3,
             this.MnGeriBildirim,
             this.MnFilm,
+            this.MnLisanslama,
             this.toolStripSeparator4,
             this.MnHakkinda});
             this.MnYardim.ForeColor = System.Drawing.Color.White;
@@ -860,6 +861,10 @@ namespace Enflasyon
             this.MnFilm.Size = new System.Drawing.Size(204, 22);
             this.MnFilm.Text = "&Kullanım Filmi";
             this.MnFilm.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MnFilm_MouseDown);
+            this.MnLisanslama.Name = "MnLisanslama";
+            this.MnLisanslama.Size = new System.Drawing.Size(204, 22);
+            this.MnLisanslama.Text = "&Lisanslama";
+            this.MnLisanslama.Click += new System.EventHandler(this.MnLisanslama_Click);
             this.toolStripSeparator4.Name = "toolStripSeparator4";
             this.toolStripSeparator4.Size = new System.Drawing.Size(201, 6);
             this.MnHakkinda.Image = ((System.Drawing.Image)(resources.GetObject("MnHakkinda.Image")));
