@@ -403,7 +403,7 @@ public class Amortisman_Hesap
         int Sayac = -1;
         for (int i = 0; i < Gelen.Length; i++)
         {
-            if (Gelen[i].Dönem == Tarihİ)
+            if (Gelen[i].Dönem == Tarihİ || Gelen[i].Tarih >= Tarih)   // tarih ilk dönemden önceyse tüm dönemler alınır
                 Aktar = true;
 
             if (Aktar)

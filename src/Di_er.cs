@@ -35,7 +35,7 @@ internal class Harici_Belge
                 Genel.KlasörOluştur(Path.GetDirectoryName(YerelDosya));
                 Genel.DosyaSil(YerelDosya);
                 Sunucu.DownloadFileCompleted += Yükleme_Bitti;
-                Sunucu.DownloadFileAsync(new Uri(BUrl), YerelDosya);
+                Sunucu.DownloadFileAsync(new Uri(BUrl), YerelDosya, new string[] { YerelDosya, Belge });   // aynı anda başka bir belge istenirse yolu karışmasın
             }
             catch { }
         }
@@ -44,12 +44,13 @@ internal class Harici_Belge
 
     private static void Yükleme_Bitti(object sender, AsyncCompletedEventArgs e)
     {
-        if (e.Error == null && Genel.DosyaVar(YerelDosya))   // başarısız indirme boş bir dosya bırakır
+        string[] Indirilen = (string[])e.UserState;   // { yerel dosya, belge adı }
+        if (e.Error == null && Genel.DosyaVar(Indirilen[0]))   // başarısız indirme boş bir dosya bırakır
         { 
-            Genel.AdresiAç(YerelDosya);
+            Genel.AdresiAç(Indirilen[0]);
         }
         else
-            Genel.Uyar(Belge + " isimli dosya indirilemedi!" + "\n\n" + "İnternet bağlantınızın en azından bir seferlik sorunsuz olması gerekir.", "Hata");
+            Genel.Uyar(Indirilen[1] + " isimli dosya indirilemedi!" + "\n\n" + "İnternet bağlantınızın en azından bir seferlik sorunsuz olması gerekir.", "Hata");
     }
 
 }
@@ -279,7 +280,7 @@ internal class Kurma
 
     private static void BelgeTürüKaydet(string Uzanti, string TaniticiBilgi, string Simgesi, string Programi)
     {
-        RegistryKey RKayıt = Registry.ClassesRoot.OpenSubKey(Uzanti);
+        RegistryKey RKayıt = Registry.ClassesRoot.OpenSubKey(Uzanti, true);
         if (RKayıt == null) RKayıt = Registry.ClassesRoot.CreateSubKey(Uzanti);
         RKayıt.SetValue("", TaniticiBilgi);
         RKayıt.Close();
@@ -494,6 +495,7 @@ internal class Lst_Dosya : Panel
         string Isim = Ad.EndsWith(":\\") ? Ad : Path.GetFileName(Ad);
         Ciz.DrawString(Isim, Yazi, FrcFnt, new System.Drawing.Rectangle(25, 2, P.Width - 144, 22));
 
+        Yazi.Dispose();
         Yazi = new System.Drawing.Font("Times New Roman", 12);
         FrcFnt = System.Drawing.Brushes.DimGray;
         Ciz.DrawString(Ad.EndsWith(":\\") ? "" : Path.GetDirectoryName(Ad).Replace(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Belgeler").Replace(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "Masaüstü").Replace("\\", "» "), Yazi, FrcFnt, new System.Drawing.Rectangle(25, 23, P.Width - 144, 22));
@@ -504,6 +506,8 @@ internal class Lst_Dosya : Panel
             FrcFnt = System.Drawing.Brushes.Black;
             Ciz.DrawString(Tarih , Yazi, FrcFnt, P.Width - 120, 2);
         }
+        Yazi.Dispose();
+        Ciz.Dispose();
 
         P.BackgroundImage = Boyut;
     }

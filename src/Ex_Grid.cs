@@ -17,11 +17,19 @@ public class Ex_Grid : DataGridView
 
     protected override void OnHandleCreated(EventArgs e)
     {
+        base.OnHandleCreated(e);
+        // Tutamaç yeniden oluşturulunca olaylar ikinci kez bağlanmasın
+        RowPostPaint -= _RowPostPaint;
         RowPostPaint += _RowPostPaint;
+        CellEndEdit -= _CellEndEdit;
         CellEndEdit += _CellEndEdit;
+        CellMouseDown -= _CellMouseDown;
         CellMouseDown += _CellMouseDown;
+        CellEnter -= _CellEnter;
         CellEnter += _CellEnter;
+        SortCompare -= _SortCompare;
         SortCompare += _SortCompare;
+        KeyDown -= _KeyDown;
         KeyDown += _KeyDown;
     }
 
@@ -329,7 +337,10 @@ public class Ex_Grid : DataGridView
         switch(e.Column.Tag?.ToString())
         {
             case "Tarih":
-                if (Convert.ToDateTime(e.CellValue1) > Convert.ToDateTime(e.CellValue2))
+                // Boş ya da tarih olmayan hücre en küçük tarih sayılır
+                DateTime.TryParse(e.CellValue1?.ToString(), out DateTime T1);
+                DateTime.TryParse(e.CellValue2?.ToString(), out DateTime T2);
+                if (T1 > T2)
                     e.SortResult = 1;
                 else
                     e.SortResult = -1;
@@ -457,7 +468,7 @@ public class Ex_Grid : DataGridView
                 float w = e.RowBounds.Location.X + (RowHeadersWidth - e.Graphics.MeasureString(x, f).Width) - 4;
                 float h = e.RowBounds.Location.Y + (e.RowBounds.Height - e.Graphics.MeasureString(x, f).Height) / 2;
                 Color c = Color.DarkBlue;
-                e.Graphics.DrawString(x, f, new SolidBrush(c), w, h);
+                using (SolidBrush Fırça = new SolidBrush(c)) e.Graphics.DrawString(x, f, Fırça, w, h);
             }
         }
     }
@@ -703,15 +714,16 @@ public class Ex_Grid : DataGridView
 
     /// <summary>
     /// Delete is marked handled so the grid's own delete does not also run. It deletes rows when
-    /// MnSil is visible and otherwise only empties the cells. The other keys go through the same
-    /// menu items, so they follow the menu's visibility rules.
+    /// MnSil is available (set visible, even while the menu is closed) and otherwise only empties
+    /// the cells. The other keys go through the same menu items, so they follow the menu's
+    /// visibility rules.
     /// </summary>
     void _KeyDown(object sender, KeyEventArgs e)
     {
         if (e.KeyCode == Keys.Delete)
         {
             e.Handled = true;
-            if (MnSil.Visible) MnSil.PerformClick(); else MnTemizle.PerformClick();
+            if (MnSil.Available) MnSil.PerformClick(); else MnTemizle.PerformClick();
         }
 
         if (e.KeyCode == Keys.Insert) MnEkle.PerformClick();

@@ -73,6 +73,8 @@ public class FrmIndir : Form
         }
         catch
         {
+            WClient.Dispose();
+            this.Close();   // indirme başlamadı: bitiş olayı gelmeyecek
         }
     }
 
@@ -89,6 +91,7 @@ public class FrmIndir : Form
 
     void Yükleme_Bitti(object sender, AsyncCompletedEventArgs e)
     {
+        ((WebClient)sender).Dispose();
         if (e.Error != null) Genel.DosyaSil(YerelDosya);   // başarısız indirme boş dosya bırakır: sonraki istekte yeniden indirilsin
         else if (BağimsizProgram == true)
         {

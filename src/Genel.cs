@@ -44,22 +44,27 @@ class Genel
     // Yazıyla Yaz
     public static string YaziylaYaz(double Rakam)
     {
+        // The amount is rounded to kuruş first, with Math.Round's default to-even rule (12.345 gives
+        // 12.34), so a fraction that rounds up to a full lira carries into the lira part.
+        Rakam = Math.Round(Rakam, 2);
+        // A negative amount is written with "eksi" before it.
+        if (Rakam < 0) return "eksi " + YaziylaYaz(-Rakam);
         // A whole number is written without a kuruş part, so 12 gives "oniki lira" while 12.5
         // gives "oniki lira elli kuruş".
         if (Math.Truncate(Rakam) == Rakam)
         {
-            // Sadece tamsayı
-            string Cikti = RakamToYazi(Rakam.ToString()) + " lira";
+            // Sadece tamsayı ("0" biçimi büyük sayıları üslü yazmaz)
+            string Cikti = RakamToYazi(Rakam.ToString("0")) + " lira";
             return Cikti;
         }
         else
         {
             double TamKisim = Math.Truncate(Rakam);
-            // The fraction is scaled to kuruş and rounded with Math.Round's default to-even rule.
-            // For example, 12.345 gives 34.5, which rounds to 34.
+            // The fraction is scaled to kuruş; the rounding only removes the floating-point error of
+            // the subtraction.
             double OndalikKisim = Math.Round(((Rakam - TamKisim) * 100), 0);
 
-            string Cikti = RakamToYazi(TamKisim.ToString()) + " lira " + RakamToYazi(OndalikKisim.ToString()) + " kuruş";
+            string Cikti = RakamToYazi(TamKisim.ToString("0")) + " lira " + RakamToYazi(OndalikKisim.ToString()) + " kuruş";
             return Cikti;
         }
     }
@@ -336,10 +341,11 @@ class Genel
             // The server is asked for the hash of a path relative to Dradeto_Adres.Url. Any
             // failure leaves the result empty.
             string EkYer = UzakDosya.Replace(Dradeto_Adres.Url, "");
-            byte[] Veri = WebCli.DownloadData(Dradeto_Adres.Url + "bilgi.aspx?t=Md5&u=" + EkYer);
+            byte[] Veri = WebCli.DownloadData(Dradeto_Adres.Url + "bilgi.aspx?t=Md5&u=" + Uri.EscapeDataString(EkYer));
             if (Veri != null) Md5 = Genel.ByteMetneÇevir(Veri);
         }
         catch { }
+        WebCli.Dispose();
 
         return Md5;
     }
@@ -829,7 +835,9 @@ class Genel
         // Dosya are killed. The comparison is case-sensitive. The call waits for each one to exit.
         foreach (Process p in System.Diagnostics.Process.GetProcessesByName(Path.GetFileNameWithoutExtension(Dosya)))
         {
-            if (p.MainModule.FileName == Dosya)
+            string Yol;
+            try { Yol = p.MainModule.FileName; } catch { continue; }   // başka kullanıcının ya da erişilemeyen süreç atlanır
+            if (Yol == Dosya)
             {
                 Durum = true;
                 p.Kill();

@@ -15,6 +15,7 @@ public class e_Defter
 
     public static bool ProjeyiKaydet(string Dosya)
     {
+        bool Hatali = false;
         using (FileStream f = new FileStream(Dosya, FileMode.Create, FileAccess.Write))
         {
             using (BinaryWriter bw = new BinaryWriter(f))
@@ -63,11 +64,15 @@ public class e_Defter
                 catch (Exception hata)
                 {
                     MessageBox.Show(hata.Message);
+                    Hatali = true;
                 }
 
                 bw.Close();
             }
         }
+
+        // Yarım kalan dosya paketlenmez: önceki kayıt (.Yp_) olduğu gibi kalır
+        if (Hatali) { Genel.DosyaSil(Dosya); return false; }
 
         Zip.Zipla(Dosya + ".Yp_", Dosya);
         Genel.DosyaSil(Dosya);
@@ -77,6 +82,7 @@ public class e_Defter
 
     public static bool ProjeyiOku(string Dosya)
     {
+        bool Okundu = false;
         string Sss = Dosya + ".Yp_";
 
         if (Genel.DosyaVar(Sss))
@@ -129,6 +135,7 @@ public class e_Defter
                             Ilerleme = (i * 100) / Senelik.Yevmiyeler.Length;
                             Senelik.Yevmiyeler[i] = (YevKaydi)bf.Deserialize(f);
                         }
+                        Okundu = true;
                     }
                 }
             }
@@ -136,7 +143,7 @@ public class e_Defter
             Genel.DosyaSil(Dosya);
         }
 
-        return (true);
+        return (Okundu);
     }
 
     public static void EDefter_Oku(string Dosya)
@@ -1602,7 +1609,7 @@ public class e_Defter
 
                 Kapat = Gelen.IndexOf("<");
 
-                if (Kapat > 1) return (Gelen.Trim().Substring(0, Kapat));
+                if (Kapat > -1) return (Gelen.Substring(0, Kapat).Trim());
             }
         }
 

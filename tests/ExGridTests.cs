@@ -51,6 +51,29 @@ public class ExGridTests
     }
 
     [Fact]
+    public void TutamaçYenidenOluşunca_OlaylarBirKezÇalışır()
+    {
+        var G = Hesaplar();
+        G.VerileriGöster(new[,] { { "100", "Kasa", "10" } });
+        int Değişim = 0;
+        bool Oluştu = false;
+        G.Değişti += (s, e) => Değişim++;
+        G.HandleCreated += (s, e) => Oluştu = true;
+        using (var F = new Form())
+        {
+            F.Controls.Add(G);
+            F.Show();
+            TestOrtam.Çağır(G, "RecreateHandle");
+            G.CurrentCell = G[1, 0];
+            G.BeginEdit(true);
+            G.EditingControl.Text = "Kasa TL";
+            G.CurrentCell = G[0, 0];
+            Assert.True(Oluştu);
+            Assert.Equal(1, Değişim);
+        }
+    }
+
+    [Fact]
     public void ToplamSatırı()
     {
         var G = new Ex_Grid();

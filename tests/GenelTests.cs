@@ -113,4 +113,16 @@ public class GenelTests
         Assert.Equal("Yevmiye\t1.234,56", System.IO.File.ReadAllText(Dosya));
         Genel.DosyaSil(Dosya); Genel.DosyaSil(Dosya + ".Yp_");
     }
+
+    [Fact]
+    public void eDefter_YarımKalanKayıtÖncekiPaketiBozmaz()
+    {
+        string Dosya = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllText(Dosya + ".Yp_", "önceki kayıt");
+        e_Defter.Senelik = new e_Defter.Defter_();   // yevmiyesiz defter: kayıt yarıda kalır
+        TestOrtam.MesajlariKapat();
+        Assert.False(e_Defter.ProjeyiKaydet(Dosya));
+        Assert.Equal("önceki kayıt", System.IO.File.ReadAllText(Dosya + ".Yp_"));
+        Genel.DosyaSil(Dosya + ".Yp_");
+    }
 }

@@ -70,6 +70,26 @@ public class SiteTests : IDisposable
     }
 
     [Fact]
+    public void FrmIndir_İndirilemeyenProgramYerindekiniBozmaz()
+    {
+        string Exe = Harici_Program.KökÖğren() + @"Deneme\Deneme.exe";
+        Genel.KlasörOluştur(Path.GetDirectoryName(Exe));
+        File.WriteAllText(Exe, "kurulu sürüm");
+        Site.Durdur();
+
+        bool Takıldı = false;
+        using (var F = new FrmIndir("Deneme", true))
+        using (var Süre = new System.Windows.Forms.Timer { Interval = 10000, Enabled = true })
+        {
+            Süre.Tick += (s, e) => { Takıldı = true; F.Close(); };
+            F.ShowDialog();
+        }
+
+        Assert.False(Takıldı);   // indirme bitince form kendiliğinden kapanır
+        Assert.Equal("kurulu sürüm", File.ReadAllText(Exe));
+    }
+
+    [Fact]
     public void Ileri_EndeksİndirilemezseUyarıpDurur_SiteDönünceİndirir()
     {
         File.WriteAllText(Enf_Düz.EndeksDosyasi, "");   // önceki başarısız indirmenin bıraktığı boş dosya

@@ -69,6 +69,7 @@ namespace Enflasyon
       Ex_Rtf.ScrollBars = RichTextBoxScrollBars.None;
       Ex_Rtf.SelectionAlignment = Hizala.IkiYana;
       Ex_Rtf.Location = new Point(0, 0);
+      Ex_Rtf.ContentsResized -= new ContentsResizedEventHandler(Ex_Rtf_ContentsResized);   // her gösterimde yeniden bağlanmasın
       Ex_Rtf.ContentsResized += new ContentsResizedEventHandler(Ex_Rtf_ContentsResized);
     }
     private void Ex_Rtf_ContentsResized(object sender, ContentsResizedEventArgs e)
@@ -98,6 +99,7 @@ namespace Enflasyon
       VScr.Location = new Point(VScr.Parent.Width - 16, 0);
       VScr.BringToFront();
       VScr.Visible = false;
+      VScr.ValueChanged -= new EventHandler(VScDikey_ValueChanged);
       VScr.ValueChanged += new EventHandler(VScDikey_ValueChanged);
     }
     private void Fare_MouseWheel(object sender, MouseEventArgs e)   // Mouse Kaydırma düğmesi dönünce...
@@ -120,6 +122,7 @@ namespace Enflasyon
         if (I > Gn)
           Gn = I;
       }
+      Gr.Dispose();
       return Gn;
     }
     private void KutulariAyarla(int HedefEn = -1, bool Yazici = false)
@@ -141,6 +144,8 @@ namespace Enflasyon
         FBoy = 10;
         En_R = 112;
       }
+      YFnt?.Dispose();
+      YFnt_A?.Dispose();
       YFnt = new Font(this.Font.FontFamily, FBoy, FontStyle.Regular);             // Başlık fontu
       YFnt_A = new Font(this.Font.FontFamily, 8, FontStyle.Regular);              // Açıklamalar için font
 
@@ -153,6 +158,7 @@ namespace Enflasyon
 
       DikeyKaydirmaTasarla();                 // Yevmiyeler çok olunca dikey kaydırma
 
+      this.MouseWheel -= new MouseEventHandler(Fare_MouseWheel);  // her gösterimde yeniden bağlanmasın
       this.MouseWheel += new MouseEventHandler(Fare_MouseWheel);  // Mouse fare hareket edince...
 
       if (Pnl_Iç.Height > Pnl_Iç.Parent.Height)
@@ -186,11 +192,11 @@ namespace Enflasyon
             if (Yv.Satir[k].Kivrim != null)
               Bt += Yv.Satir[k].Kivrim.Length * 15;
           }
-          if (!String.IsNullOrEmpty(Yv.Açiklama))
-            Bt += 15;
           if (Yv.Satir.Length > 2 | ToplamGöster)
             Bt += 20;
         }
+        if (!String.IsNullOrEmpty(Yv.Açiklama))   // satırsız yevmiyenin açıklaması da çizilir
+          Bt += 15;
         if (i < Olay.Yevmiye.Length - 1)
           Bt += 10;
       }
@@ -358,6 +364,8 @@ namespace Enflasyon
 
           DKonum += 10;
         }
+        Gr.Dispose();
+        Pnl_Iç.BackgroundImage?.Dispose();   // önceki gösterimin resmi
         Pnl_Iç.BackgroundImage = Rsm;
       }
       else
