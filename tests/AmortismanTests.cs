@@ -72,6 +72,7 @@ public class AmortismanTests
         Assert.Equal("2026/I", BuTarihAmortismanDetayi(A, new DateTime(2026, 2, 15)).Dönem);
         var Sonra = IstenenTarihtenSonra(A, new DateTime(2027, 10, 1));
         Assert.Equal(new[] { "2027/IV", "2028/I", "2028/II", "2028/III", "2028/IV" }, Sonra.Select(x => x.Dönem));
+        Assert.Equal(new DateTime(2027, 12, 31), Sonra[0].Tarih);
         Assert.Equal(20, IstenenTarihtenSonra(A, new DateTime(2023, 12, 31)).Length);   // ilk dönemden önce: hepsi
         Assert.Equal("MCMXCIV", RomenRakami(1994));
     }
