@@ -1080,9 +1080,9 @@ namespace Enflasyon
             // 
             this.Lbl_Içeri.Cursor = System.Windows.Forms.Cursors.Hand;
             this.Lbl_Içeri.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
+            this.InitializeComponent_ÖnceVeDüzeltme();
+            this.InitializeComponent_DetayVeAraPencereler();
+            this.InitializeComponent_SonraVeMenü();
         }
 
         private System.Windows.Forms.ToolTip TBilgi;

@@ -1,8 +1,7 @@
-using System;
 using System.Windows.Forms;
 
 namespace Enflasyon {
-// Başlangıç: açılış ve kapanış
+// Formun durumu (Aktif, FGiriş) ve açık kalan ara pencerelerin kapatılması
 public partial class FrmVeri
 {
     private bool Aktif;
@@ -13,11 +12,6 @@ public partial class FrmVeri
     {
         foreach (Panel P in new Panel[] { Pnl_Firma, Pnl_Liste, Pnl_AG, Pnl_Indirilecek, Pnl_SDH, Pnl_AyStok, Pnl_Yevmiye, Pnl_AmortDetay }) P.Visible = false;
         Enf_Düz.EnfYardim.Close();
-    }
-
-    private void AraPencereleriKapat(object sender, EventArgs e)
-    {
-        AraPencereleriKapat();
     }
 }
 }

@@ -7,9 +7,10 @@ namespace Enflasyon {
 public partial class FrmVeri : Form
 {
     /// <summary>
-    /// Excel and Word export buttons share one click handler; popup panels start hidden.
+    /// InitializeComponent'in üçüncü parçası: detay panelleri (Pnl_Genel, Pnl_Dem, Pnl_Amort), stok ara pencereleri
+    /// (Pnl_SDH, Pnl_AyStok, Rofm), yevmiye ara penceresi (Pnl_Yevmiye) ve Pnl_AmortDetay'ın başı.
     /// </summary>
-    private void InitializeComponentPart3()
+    private void InitializeComponent_DetayVeAraPencereler()
     {
         var resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmVeri));
         Pnl_Genel.Controls.Add(label45);

@@ -1,18 +1,13 @@
-using System;
-using System.CodeDom.Compiler;
-using System.ComponentModel;
-using System.Drawing;
-using System.Management;
-using System.Text;
 using System.Windows.Forms;
 
 namespace Enflasyon {
 public partial class FrmVeri : Form
 {
     /// <summary>
-    /// Controls must already exist; this only sets their properties, images and handlers.
+    /// InitializeComponent'in ikinci parçası: Düzeltme Öncesi sayfası (Pnl_Önce, Bl, Pnl_Firma, Pnl_Mn1),
+    /// Enflasyon Düzeltmesi sayfasının iskeleti ve adım ekranları (Pnl_3, Pnl_4, Pnl_5), Pnl_Stok.
     /// </summary>
-    private void InitializeComponentPart2()
+    private void InitializeComponent_ÖnceVeDüzeltme()
     {
         var resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmVeri));
             this.Lbl_Içeri.ForeColor = System.Drawing.Color.DarkBlue;

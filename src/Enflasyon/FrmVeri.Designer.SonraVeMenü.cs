@@ -5,10 +5,10 @@ namespace Enflasyon
         #region Windows Form Designer generated code
 
         /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
+        /// InitializeComponent'in son parçası: Pnl_AmortDetay'ın kalanı, Pnl_Liste, Pnl_AG, Pnl_Indirilecek, Pnl_Mn2,
+        /// Düzeltme Sonrası sayfası (Pnl_Sonra), menü, başlık ve formun kendisi; en sonda tüm ResumeLayout çağrıları.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeComponent_SonraVeMenü()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmVeri));
             this.Pnl_AmortDetay.Size = new System.Drawing.Size(500, 286);
