@@ -163,8 +163,7 @@ internal class Harici_Program
         try
         {
             WebClient Sunucu = new WebClient();
-            string GoogleAna = Dradeto_Adres.ŞirketRating + Uygulama;
-            String AnaSayfa = Genel.ByteMetneÇevir(Sunucu.DownloadData(GoogleAna));
+            Sunucu.DownloadData(Dradeto_Adres.ŞirketRating + Uygulama);
         }
         catch { }
     }
@@ -467,20 +466,20 @@ internal class Lst_Dosya : Panel
 
     private void ÜstÇizgiOluştur(Panel P)
     {
-        Label Macun = new Label();
-        Macun.Parent = P;
-        Macun.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        Macun.BackColor = System.Drawing.Color.CadetBlue;
-        Macun.Location = new System.Drawing.Point(0, 0);
-        Macun.Size = new System.Drawing.Size(Macun.Parent.Width, 1);
-        Macun.Visible = true;
+        Label Çizgi = new Label();
+        Çizgi.Parent = P;
+        Çizgi.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+        Çizgi.BackColor = System.Drawing.Color.CadetBlue;
+        Çizgi.Location = new System.Drawing.Point(0, 0);
+        Çizgi.Size = new System.Drawing.Size(Çizgi.Parent.Width, 1);
+        Çizgi.Visible = true;
     }
 
     private void DosyaLabelOluştur(Panel P, string Ad)
     {
         P.Tag = Ad;
-        System.Drawing.Bitmap Boyut = new System.Drawing.Bitmap(P.Width, P.Height);
-        System.Drawing.Graphics Ciz = System.Drawing.Graphics.FromImage(Boyut);
+        System.Drawing.Bitmap Resim = new System.Drawing.Bitmap(P.Width, P.Height);
+        System.Drawing.Graphics Ciz = System.Drawing.Graphics.FromImage(Resim);
         System.Drawing.Image Img;
         if (Ad.EndsWith(":)") || (new DirectoryInfo(Ad).Attributes).HasFlag(FileAttributes.Directory))
             Img = Lst_Img.ImgAl("Klasör");
@@ -509,7 +508,7 @@ internal class Lst_Dosya : Panel
         Yazi.Dispose();
         Ciz.Dispose();
 
-        P.BackgroundImage = Boyut;
+        P.BackgroundImage = Resim;
     }
 
     private void DüğmeOluştur(Panel P, string Ad, bool Sabit = false)

@@ -6,8 +6,8 @@ using Enflasyon.Properties;
 
 public class FrmHakkinda : Form
 {
-    int LblX;
-    int LblY;
+    int TutX;
+    int TutY;
     internal Label LblKredi;
     internal Label LblUnvan;
     internal Label LblAd;
@@ -68,7 +68,7 @@ public class FrmHakkinda : Form
     void FrmHakkinda_KeyPress(object sender, KeyPressEventArgs e)
     {
         // KeyPreview is set, so Esc reaches the form even while a child control has focus.
-        if (e.KeyChar == 27) Close();                    // Esc
+        if (e.KeyChar == (char)Keys.Escape) Close();
     }
     void PicLogo_MouseMove(object sender, MouseEventArgs e)
     {
@@ -105,19 +105,19 @@ public class FrmHakkinda : Form
         {
             // Zero means no grab point yet. The first move with the button down records it, and
             // later moves shift the form by the offset from that point.
-            if (LblX == 0)
+            if (TutX == 0)
             {
-                LblX = e.X;
-                LblY = e.Y;
+                TutX = e.X;
+                TutY = e.Y;
             }
             else
             {
-                Left = Left + (e.X - LblX);
+                Left = Left + (e.X - TutX);
                 // Keeps the borderless form fully inside the primary screen.
                 if (Left < 0) Left = 0;
                 else if (Left + Width > Screen.PrimaryScreen.Bounds.Width) Left = Screen.PrimaryScreen.Bounds.Width - Width;
 
-                Top = Top + (e.Y - LblY);
+                Top = Top + (e.Y - TutY);
                 if (Top < 0) Top = 0;
                 else if (Top + Height > Screen.PrimaryScreen.Bounds.Height) Top = Screen.PrimaryScreen.Bounds.Height - Height;
             }
@@ -125,8 +125,8 @@ public class FrmHakkinda : Form
         else if (e.Button == MouseButtons.None)   // Fare serbest
         {
             // Releasing the button clears the grab point for the next drag.
-            LblX = 0;
-            LblY = 0;
+            TutX = 0;
+            TutY = 0;
         }
     }
 

@@ -85,8 +85,8 @@ public class FrmIndir : Form
 
     void Yükleme_Süreci(object sender, DownloadProgressChangedEventArgs e)
     {
-        Süreç.Maximum = int.Parse(e.TotalBytesToReceive.ToString());
-        Süreç.Value = int.Parse(e.BytesReceived.ToString());
+        Süreç.Maximum = Convert.ToInt32(e.TotalBytesToReceive);
+        Süreç.Value = Convert.ToInt32(e.BytesReceived);
     }
 
     void Yükleme_Bitti(object sender, AsyncCompletedEventArgs e)

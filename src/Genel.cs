@@ -172,26 +172,26 @@ class Genel
             if (Gelen.IndexOf("E-") > 0 && isNumeric(Gelen)) return Convert.ToDouble(Gelen);
             else
             {
-                string UMode = "";
-                if (Gelen.StartsWith("-")) UMode = "-";
+                string Işaret = "";
+                if (Gelen.StartsWith("-")) Işaret = "-";
                 // A minus sign counts only at the start, and every other minus is dropped. For
                 // example, "12-3" reads as 123 and "-12" reads as -12.
-                Gelen = UMode + Gelen.Replace("-", "");
+                Gelen = Işaret + Gelen.Replace("-", "");
 
-                string CikiSrm = "";
+                string Temiz = "";
                 for (int i = 0; i < Gelen.Length; i++)
                 {
                     char Kar = Convert.ToChar(Gelen.Substring(i, 1));
                     // Only digits and the first comma are kept, so "-1.234,56 TL" becomes
                     // "-1234,56". The dot is taken as a thousands separator and dropped.
-                    if ("-1234567890".IndexOf(Kar) > -1) CikiSrm += Kar.ToString();
-                    if ((Kar == ',') && CikiSrm.IndexOf(',') == -1) CikiSrm += Kar.ToString();
+                    if ("-1234567890".IndexOf(Kar) > -1) Temiz += Kar.ToString();
+                    if ((Kar == ',') && Temiz.IndexOf(',') == -1) Temiz += Kar.ToString();
                 }
 
                 // Text with no digits left, such as "", "-" or ",", counts as zero instead of
                 // failing to convert.
-                if (CikiSrm == "" || CikiSrm == "-" || CikiSrm == ",") return 0;
-                else return Convert.ToDouble(CikiSrm);
+                if (Temiz == "" || Temiz == "-" || Temiz == ",") return 0;
+                else return Convert.ToDouble(Temiz);
             }
         }
     }
@@ -231,19 +231,19 @@ class Genel
     }
     public static string TelefonNoFormatli(string Metin)
     {
-        string Gelen = "";
+        string Sonuc = "";
         // Digits are grouped from the right into 2, 2, 3 and then the area code. For example,
         // "05321234567" becomes "0 (532) 123 45 67", and a 7-digit number becomes "123 45 67" once
         // the empty "() " is removed.
         for (int i = Metin.Length; i > 0; i--)
         {
-            Gelen = Metin.Substring(i - 1, 1) + Gelen;
-            if (Gelen.Length == 2 || Gelen.Length == 5) Gelen = " " + Gelen;
-            else if (Gelen.Length == 9) Gelen = ") " + Gelen;
+            Sonuc = Metin.Substring(i - 1, 1) + Sonuc;
+            if (Sonuc.Length == 2 || Sonuc.Length == 5) Sonuc = " " + Sonuc;
+            else if (Sonuc.Length == 9) Sonuc = ") " + Sonuc;
         }
 
-        Gelen = "(" + Gelen;
-        return Gelen.Replace("(0", "0 (").Replace("() ", "");
+        Sonuc = "(" + Sonuc;
+        return Sonuc.Replace("(0", "0 (").Replace("() ", "");
     }
     public static string VergiNoFormatli(string Gelen)
     {
@@ -288,10 +288,10 @@ class Genel
         {
             // The two zero placeholders around the group separator force at least two integer
             // digits, so 5 formats as "05". The leading zero is trimmed just below.
-            string Sinir = "{0:0,0}";
-            if (Kuruşlu) Sinir = "{0:0,0.00}";
+            string Biçim = "{0:0,0}";
+            if (Kuruşlu) Biçim = "{0:0,0.00}";
 
-            string Cikti = string.Format(Sinir, Gelen);
+            string Cikti = string.Format(Biçim, Gelen);
             if (Cikti.StartsWith("0")) Cikti = Cikti.Substring(1);
             // For negatives the padding zero comes after the sign, for example "-05" becomes "-5".
             if (Cikti.StartsWith("-0")) Cikti = "-" + Cikti.Substring(2);
@@ -304,12 +304,12 @@ class Genel
         double Sonuc = RakamDeğeri(T.Text);
         if (Sonuc != 0)
         {
-            // Caret-Sonrak-Fark
+            // Caret-EskiUzunluk-Fark
             int Caret = T.SelectionStart;
-            int Sonrak = T.TextLength;
+            int EskiUzunluk = T.TextLength;
             T.Text = RakamYaz(Sonuc, true, false);
 
-            int Fark = (T.TextLength - Sonrak);
+            int Fark = (T.TextLength - EskiUzunluk);
             if ((Fark == 1) | (Fark == 2)) Caret++;
             T.SelectionStart = Caret;
         }
@@ -324,11 +324,11 @@ class Genel
     public static void YenidenBoyutlandir<T>(ref T[,] dizi, int Satir, int Kolon)
     {
         T[,] yeni = new T[Satir, Kolon];
-        int Ust0 = dizi.GetUpperBound(0) + 1;
+        int EskiSatir = dizi.GetUpperBound(0) + 1;
         // Array.Copy treats the 2-D arrays as flat, row-major memory and copies each surviving row
         // whole. Kolon must therefore be at least the old column count, or rows spill into the
         // next row. Extra rows and columns stay at default(T).
-        for (int i = Ust0 > Satir ? Satir : Ust0, Top1 = dizi.GetLength(1), x = 0; x < i; x++) Array.Copy(dizi, x * Top1, yeni, x * Kolon, Top1);
+        for (int i = EskiSatir > Satir ? Satir : EskiSatir, EskiKolon = dizi.GetLength(1), x = 0; x < i; x++) Array.Copy(dizi, x * EskiKolon, yeni, x * Kolon, EskiKolon);
         dizi = yeni;
     }
     public static string UzakMd5Öğren(string UzakDosya)
@@ -397,8 +397,8 @@ class Genel
         // These tables hold the first day of each Ramazan Bayramı (three days long) and Kurban
         // Bayramı (four days long). A date outside the listed years never gets a religious
         // holiday.
-        string[] Dizi1 = new string[] { "26.02.2028", "09.03.2027", "20.03.2026", "30.03.2025", "10.04.2024", "21.04.2023", "02.05.2022", "13.05.2021", "24.05.2020", "05.06.2019", "15.06.2018", "25.06.2017", "05.07.2016", "17.07.2015", "28.07.2014", "08.08.2013", "19.08.2012", "30.08.2011", "09.09.2010", "20.09.2009", "30.09.2008", "12.10.2007", "23.10.2006", "03.11.2005", "14.11.2004" };
-        string[] Dizi2 = new string[] { "05.05.2028", "16.05.2027", "27.05.2026", "06.06.2025", "16.06.2024", "28.06.2023", "09.07.2022", "20.07.2021", "31.07.2020", "11.08.2019", "21.08.2018", "01.09.2017", "12.09.2016", "24.09.2015", "04.10.2014", "15.10.2013", "25.10.2012", "06.11.2011", "16.11.2010", "27.11.2009", "08.12.2008", "20.12.2007", "31.12.2006", "10.01.2006", "20.01.2005", "01.02.2004" };
+        string[] RamazanBayramlari = new string[] { "26.02.2028", "09.03.2027", "20.03.2026", "30.03.2025", "10.04.2024", "21.04.2023", "02.05.2022", "13.05.2021", "24.05.2020", "05.06.2019", "15.06.2018", "25.06.2017", "05.07.2016", "17.07.2015", "28.07.2014", "08.08.2013", "19.08.2012", "30.08.2011", "09.09.2010", "20.09.2009", "30.09.2008", "12.10.2007", "23.10.2006", "03.11.2005", "14.11.2004" };
+        string[] KurbanBayramlari = new string[] { "05.05.2028", "16.05.2027", "27.05.2026", "06.06.2025", "16.06.2024", "28.06.2023", "09.07.2022", "20.07.2021", "31.07.2020", "11.08.2019", "21.08.2018", "01.09.2017", "12.09.2016", "24.09.2015", "04.10.2014", "15.10.2013", "25.10.2012", "06.11.2011", "16.11.2010", "27.11.2009", "08.12.2008", "20.12.2007", "31.12.2006", "10.01.2006", "20.01.2005", "01.02.2004" };
 
         // Fixed national holidays are checked first, so a day that falls on both returns the
         // national name.
@@ -414,11 +414,11 @@ class Genel
             // ==================================================
             // Ramazan Şekerbayramı
 
-            for (int i = 0; i < Dizi1.Length; i++)
+            for (int i = 0; i < RamazanBayramlari.Length; i++)
             {
                 // The table strings are read with the current culture, so a day-first date format
                 // is assumed.
-                DateTime Sonuc = Convert.ToDateTime(Dizi1[i]);
+                DateTime Sonuc = Convert.ToDateTime(RamazanBayramlari[i]);
 
                 // The eve (arife) is reported only on request, and it is not counted as a holiday
                 // by Tatil.
@@ -430,9 +430,9 @@ class Genel
             // ==================================================
             // Kurban Bayramı
 
-            for (int i = 0; i < Dizi2.Length; i++)
+            for (int i = 0; i < KurbanBayramlari.Length; i++)
             {
-                DateTime Sonuc = Convert.ToDateTime(Dizi2[i]);
+                DateTime Sonuc = Convert.ToDateTime(KurbanBayramlari[i]);
 
                 if (ArifeDöndür && Sonuc.AddDays(-1) == Gün) return "Arife (Kurban Bayramı)";
                 for (int s = 0; s < 4; s++) if (Sonuc.AddDays(s) == Gün) return "Kurban Bayramı " + (s + 1).ToString() + ". Gün";
@@ -484,8 +484,7 @@ class Genel
     }
     public static DateTime AyinSonGünü(DateTime Tarih)
     {
-        DateTime Sonuc = new DateTime(Tarih.Year, Tarih.Month, DateTime.DaysInMonth(Tarih.Year, Tarih.Month));
-        return Sonuc;
+        return new DateTime(Tarih.Year, Tarih.Month, DateTime.DaysInMonth(Tarih.Year, Tarih.Month));
     }
 
     // Dosyalar, Klasörler...
