@@ -83,17 +83,17 @@ public class e_Defter
     public static bool ProjeyiOku(string Dosya)
     {
         bool Okundu = false;
-        string Sss = Dosya + ".Yp_";
+        string ZipDosya = Dosya + ".Yp_";
 
-        if (Genel.DosyaVar(Sss))
+        if (Genel.DosyaVar(ZipDosya))
         {
-            Zip.ZipiAç(Sss, Dosya);
+            Zip.ZipiAç(ZipDosya, Dosya);
         }
         else
         {
-            Sss = Dosya + ".Ypz";
+            ZipDosya = Dosya + ".Ypz";
 
-            if (Genel.DosyaVar(Sss)) Zip.ZipiAç(Sss, Dosya);
+            if (Genel.DosyaVar(ZipDosya)) Zip.ZipiAç(ZipDosya, Dosya);
         }
 
         if (Genel.DosyaVar(Dosya))
@@ -407,7 +407,7 @@ public class e_Defter
                                                 break;
 
                                             case "gl-bus:measurableQualifier":
-                                                Det.Ölçüm.Niteleyici = MiktarNiteliyiciÖğren(I3);
+                                                Det.Ölçüm.Niteleyici = MiktarNiteleyiciÖğren(I3);
                                                 break;
 
                                             case "gl-bus:measurableUnitOfMeasure":
@@ -506,7 +506,7 @@ public class e_Defter
         return (ReturnVal);
     }
 
-    private static byte MiktarNiteliyiciÖğren(string Gelen)
+    private static byte MiktarNiteleyiciÖğren(string Gelen)
     {
         byte ReturnVal = 0;
 
@@ -1377,14 +1377,14 @@ public class e_Defter
 
         double[,] Deger = new double[Limit + 1, 2];
 
-        int[,] Kayit1 = new int[Limit + 1, 1];
-        int[,] Kayit2 = new int[Limit + 1, 1];
-        int[,] Kayit3 = new int[Limit + 1, 1];
+        int[,] KayitNolar = new int[Limit + 1, 1];
+        int[,] YevNolar = new int[Limit + 1, 1];
+        int[,] SatirNolar = new int[Limit + 1, 1];
 
-        string[,] Kayit4 = new string[Limit + 1, 1];
+        string[,] Tarihler = new string[Limit + 1, 1];
 
-        string[,] Kayit5 = new string[Limit + 1, 2];
-        string[,] Kayit6 = new string[Limit + 1, 5];
+        string[,] FişAçiklamalar = new string[Limit + 1, 2];
+        string[,] HesapBelge = new string[Limit + 1, 5];
 
         int s = -1;
 
@@ -1394,26 +1394,26 @@ public class e_Defter
 
             s++;
 
-            Kayit1[s, 0] = Kayit[i].KayitNo;
-            Kayit4[s, 0] = Kayit[i].Tarih.ToString("dd.MM.yyyy");
-            Kayit2[s, 0] = Kayit[i].YevmiyeNo;
-            Kayit5[s, 0] = Kayit[i].FişNo;
+            KayitNolar[s, 0] = Kayit[i].KayitNo;
+            Tarihler[s, 0] = Kayit[i].Tarih.ToString("dd.MM.yyyy");
+            YevNolar[s, 0] = Kayit[i].YevmiyeNo;
+            FişAçiklamalar[s, 0] = Kayit[i].FişNo;
 
             YevKaydi Y = Senelik.Yevmiyeler[Kayit[i].YNo];
             YDetay D = Y.Detay[Kayit[i].DetayNo];
 
-            Kayit5[s, 1] = D.Açiklama;
-            Kayit3[s, 0] = D.SatirNo;
+            FişAçiklamalar[s, 1] = D.Açiklama;
+            SatirNolar[s, 0] = D.SatirNo;
 
             Hesaplar_ H1 = Senelik.Hesaplar[D.Hesap];
-            Kayit6[s, 0] = H1.HsNo;
-            Kayit6[s, 1] = H1.HsAdi;
+            HesapBelge[s, 0] = H1.HsNo;
+            HesapBelge[s, 1] = H1.HsAdi;
 
             Hesaplar_ H2 = Senelik.Hesaplar[D.AltHesap];
-            Kayit6[s, 2] = H2.HsNo;
-            Kayit6[s, 3] = H2.HsAdi;
+            HesapBelge[s, 2] = H2.HsNo;
+            HesapBelge[s, 3] = H2.HsAdi;
 
-            Kayit6[s, 4] = D.Belge.No;
+            HesapBelge[s, 4] = D.Belge.No;
 
             if (D.Tip == "D") Deger[s, 0] = D.Tutar;
             else Deger[s, 1] = D.Tutar;
@@ -1429,23 +1429,23 @@ public class e_Defter
 
             ClsExcel.xlSheet.Range["A1"].Resize[1, Kyt.Length].Value = Kyt;
 
-            Genel.YenidenBoyutlandir(ref Kayit1, s + 1, 1);
-            ClsExcel.xlSheet.Range["A2"].Resize[s, 1].Value = Kayit1;
+            Genel.YenidenBoyutlandir(ref KayitNolar, s + 1, 1);
+            ClsExcel.xlSheet.Range["A2"].Resize[s, 1].Value = KayitNolar;
 
-            Genel.YenidenBoyutlandir(ref Kayit4, s + 1, 1);
-            ClsExcel.xlSheet.Range["B2"].Resize[s, 2].Value = Kayit4;
+            Genel.YenidenBoyutlandir(ref Tarihler, s + 1, 1);
+            ClsExcel.xlSheet.Range["B2"].Resize[s, 2].Value = Tarihler;
 
-            Genel.YenidenBoyutlandir(ref Kayit2, s + 1, 1);
-            ClsExcel.xlSheet.Range["C2"].Resize[s, 1].Value = Kayit2;
+            Genel.YenidenBoyutlandir(ref YevNolar, s + 1, 1);
+            ClsExcel.xlSheet.Range["C2"].Resize[s, 1].Value = YevNolar;
 
-            Genel.YenidenBoyutlandir(ref Kayit5, s + 1, 2);
-            ClsExcel.xlSheet.Range["D2"].Resize[s, 2].Value = Kayit5;
+            Genel.YenidenBoyutlandir(ref FişAçiklamalar, s + 1, 2);
+            ClsExcel.xlSheet.Range["D2"].Resize[s, 2].Value = FişAçiklamalar;
 
-            Genel.YenidenBoyutlandir(ref Kayit3, s + 1, 1);
-            ClsExcel.xlSheet.Range["F2"].Resize[s, 1].Value = Kayit3;
+            Genel.YenidenBoyutlandir(ref SatirNolar, s + 1, 1);
+            ClsExcel.xlSheet.Range["F2"].Resize[s, 1].Value = SatirNolar;
 
-            Genel.YenidenBoyutlandir(ref Kayit6, s + 1, 5);
-            ClsExcel.xlSheet.Range["G2"].Resize[s, 5].Value = Kayit6;
+            Genel.YenidenBoyutlandir(ref HesapBelge, s + 1, 5);
+            ClsExcel.xlSheet.Range["G2"].Resize[s, 5].Value = HesapBelge;
 
             Genel.YenidenBoyutlandir(ref Deger, s + 1, 2);
             ClsExcel.xlSheet.Range["L2"].Resize[s, 2].Value = Deger;
@@ -1457,11 +1457,9 @@ public class e_Defter
 
     private static string YevmiyeBaşlikÖğren()
     {
-        string Önsöz = ";";
-        string ReturnVal = "Sayı" + Önsöz + "Tarih" + Önsöz + "Yev.No" + Önsöz + "Fiş No" + Önsöz + "Açıklama" + Önsöz + "Satır No" + Önsöz + "Hs.No" + Önsöz + "Hesap Adı" +
-            Önsöz + "Alt Hs." + Önsöz + "Alt Hesap Adı" + Önsöz + "Belge No" + Önsöz + "Borç" + Önsöz + "Alacak";
-
-        return (ReturnVal);
+        string Ayrac = ";";
+        return "Sayı" + Ayrac + "Tarih" + Ayrac + "Yev.No" + Ayrac + "Fiş No" + Ayrac + "Açıklama" + Ayrac + "Satır No" + Ayrac + "Hs.No" + Ayrac + "Hesap Adı" +
+            Ayrac + "Alt Hs." + Ayrac + "Alt Hesap Adı" + Ayrac + "Belge No" + Ayrac + "Borç" + Ayrac + "Alacak";
     }
 
     public static void BuDefteriCsvKaydet(string Dosya, Yillik_[] Kayit = null)
@@ -1554,8 +1552,6 @@ public class e_Defter
 
     public static Mükellef_ IşletmeBilgisiniÖğren(string Dosya)
     {
-        DateTime Dnm = DateTime.Now;
-
         Mükellef_ Bilgi = new Mükellef_();
 
         if (Genel.DosyaVar(Dosya))
@@ -1569,7 +1565,7 @@ public class e_Defter
                 using (StreamReader sr = new StreamReader(fs, Encoding.UTF8))
                 {
                     char[] S = new char[O];
-                    int X = sr.ReadBlock(S, 0, O);
+                    sr.ReadBlock(S, 0, O);
 
                     string Oku = new string(S);
 
@@ -1583,9 +1579,7 @@ public class e_Defter
 
                     Konum = Oku.IndexOf("gl-bus:organizationDescription");
 
-                    string Tmp = BilgiÖğren(Oku, Konum);
-
-                    if (Tmp == "Kurum Unvanı") Bilgi.Kurumlar = true;
+                    if (BilgiÖğren(Oku, Konum) == "Kurum Unvanı") Bilgi.Kurumlar = true;
 
                     Konum = Oku.IndexOf("gl-bus:businessDescription");
 
