@@ -111,66 +111,66 @@ public class Amortisman_Hesap
 
     static double AmortismanAltLimit(int Yil)
     {
-        double Kalan = 100d;
+        double Limit = 100d;
         switch (Yil)
         {
             case 2024:
                 {
-                    Kalan = 6900d;
+                    Limit = 6900d;
                     break;
                 }
             case 2023:
                 {
-                    Kalan = 4400d;
+                    Limit = 4400d;
                     break;
                 }
             case 2022:
                 {
-                    Kalan = 2000d;
+                    Limit = 2000d;
                     break;
                 }
             case 2021:
                 {
-                    Kalan = 1500d;
+                    Limit = 1500d;
                     break;
                 }
             case 2020:
                 {
-                    Kalan = 1400d;
+                    Limit = 1400d;
                     break;
                 }
             case 2019:
                 {
-                    Kalan = 1200d;
+                    Limit = 1200d;
                     break;
                 }
             case 2018:
                 {
-                    Kalan = 1000d;
+                    Limit = 1000d;
                     break;
                 }
             case 2017:
                 {
-                    Kalan = 900d;
+                    Limit = 900d;
                     break;
                 }
             case 2016:
                 {
-                    Kalan = 900d;
+                    Limit = 900d;
                     break;
                 }
             case 2015:
                 {
-                    Kalan = 880d;
+                    Limit = 880d;
                     break;
                 }
             case 2014:
                 {
-                    Kalan = 800d;
+                    Limit = 800d;
                     break;
                 }
         }
-        return Kalan;
+        return Limit;
     }
 
     static double AmortismanKisitlamaOraniÖğren(Atik_ Atik, double Maliyet)
@@ -362,7 +362,7 @@ public class Amortisman_Hesap
         if (Gelen != null)
         {
             DnmAmort_[] Cvp = new DnmAmort_[Gelen.Length * 4];
-            string Tarihİ = DönemÖğren(Tarih);
+            string Dönem = DönemÖğren(Tarih);
 
             int sayac = -1;
             for (int i = 0; i < Gelen.Length; i++)
@@ -377,7 +377,7 @@ public class Amortisman_Hesap
                     Cvp[sayac].Kist = Gelen[i].Kist;
                     Cvp[sayac].KKEG = Gelen[i].KKEG;
 
-                    if (Gelen[i].Dönem == Tarihİ)
+                    if (Gelen[i].Dönem == Dönem)
                     {
                         break;
                     }
@@ -397,13 +397,13 @@ public class Amortisman_Hesap
     public static DnmAmort_[] IstenenTarihtenSonra(DnmAmort_[] Gelen, DateTime Tarih)
     {
         DnmAmort_[] Cvp = new DnmAmort_[Gelen.Length * 4];
-        string Tarihİ = DönemÖğren(Tarih);
+        string Dönem = DönemÖğren(Tarih);
 
         bool Aktar = false;
         int Sayac = -1;
         for (int i = 0; i < Gelen.Length; i++)
         {
-            if (Gelen[i].Dönem == Tarihİ || Gelen[i].Tarih >= Tarih)   // tarih ilk dönemden önceyse tüm dönemler alınır
+            if (Gelen[i].Dönem == Dönem || Gelen[i].Tarih >= Tarih)   // tarih ilk dönemden önceyse tüm dönemler alınır
                 Aktar = true;
 
             if (Aktar)
@@ -456,16 +456,15 @@ public class Amortisman_Hesap
         }
 
 
-        string Cvp = Binler[Bin] + Yüzler[Yüz] + Onlar[On] + Birler[Bir];
-        return Cvp;
+        return Binler[Bin] + Yüzler[Yüz] + Onlar[On] + Birler[Bir];
     }
 
     public static double BuDönemAmortismani(DnmAmort_[] Gelen, DateTime Tarih)
     {
-        string Tarihİ = DönemÖğren(Tarih);
+        string Dönem = DönemÖğren(Tarih);
         for (int i = 0; i < Gelen.Length; i++)
         {
-            if (Gelen[i].Dönem == Tarihİ)
+            if (Gelen[i].Dönem == Dönem)
             {
                 return Gelen[i].Toplam;
             }
@@ -494,12 +493,12 @@ public class Amortisman_Hesap
 
     public static DnmAmort_ BuTarihAmortismanDetayi(DnmAmort_[] Gelen, DateTime Tarih)
     {
-        string Tarihİ = DönemÖğren(Tarih);
+        string Dönem = DönemÖğren(Tarih);
         if (Gelen != null)
         {
             for (int i = 0; i < Gelen.Length; i++)
             {
-                if (Gelen[i].Dönem == Tarihİ)
+                if (Gelen[i].Dönem == Dönem)
                 {
                     return Gelen[i];
                 }

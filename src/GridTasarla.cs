@@ -103,11 +103,11 @@ class GridTasarla
     // by index has to allow for Tip.
     if (Tip == "Ilk")
     {
-      DataGridViewComboBoxColumn CbM00 = new DataGridViewComboBoxColumn();
-      CbM00.HeaderText = "Yeniden Değerleme";
-      CbM00.Items.AddRange("Yapılmadı", "YD-2021", "YD-2018");
-      CbM00.Width = 90;
-      G.Columns.Add(CbM00);
+      DataGridViewComboBoxColumn CbYenidenDeğerleme = new DataGridViewComboBoxColumn();
+      CbYenidenDeğerleme.HeaderText = "Yeniden Değerleme";
+      CbYenidenDeğerleme.Items.AddRange("Yapılmadı", "YD-2021", "YD-2018");
+      CbYenidenDeğerleme.Width = 90;
+      G.Columns.Add(CbYenidenDeğerleme);
     }
       
     G.Columns.Add("", "R.O.F.M."); // 3
@@ -127,21 +127,21 @@ class GridTasarla
     C00.Width = 112;
     C00.Tag = "Para";
 
-    DataGridViewComboBoxColumn CbM01 = new DataGridViewComboBoxColumn();
-    CbM01.HeaderText = "Faydalı Ömrü";
+    DataGridViewComboBoxColumn CbFaydaliÖmür = new DataGridViewComboBoxColumn();
+    CbFaydaliÖmür.HeaderText = "Faydalı Ömrü";
     // Useful life choices run from 2 to 50 years as strings, because the loop stops before 51.
-    for (int i = 2; i < 51; i++) CbM01.Items.Add(i.ToString());
-    CbM01.Width = 40;
-    G.Columns.Add(CbM01);
+    for (int i = 2; i < 51; i++) CbFaydaliÖmür.Items.Add(i.ToString());
+    CbFaydaliÖmür.Width = 40;
+    G.Columns.Add(CbFaydaliÖmür);
 
-    DataGridViewComboBoxColumn CbM02 = new DataGridViewComboBoxColumn();
-    CbM02.HeaderText = "Amortisman Yöntemi";
+    DataGridViewComboBoxColumn CbYöntem = new DataGridViewComboBoxColumn();
+    CbYöntem.HeaderText = "Amortisman Yöntemi";
     // These items are plain strings, so any value stored in the cell must match one of them
     // exactly.
-    CbM02.Items.Add("Normal");
-    CbM02.Items.Add("Azalan Bakiye");
-    CbM02.Width = 94;
-    G.Columns.Add(CbM02);
+    CbYöntem.Items.Add("Normal");
+    CbYöntem.Items.Add("Azalan Bakiye");
+    CbYöntem.Width = 94;
+    G.Columns.Add(CbYöntem);
 
     G.SonAyarlar(false);
     // Row headers are hidden after SonAyarlar, in case that call turns them back on.

@@ -56,7 +56,7 @@ namespace Enflasyon
       // Eğer parent saydamsa onun parent'inin rengini alıyor...
       Color Cl = this.Parent.BackColor;
       if (Cl.Equals(Color.Transparent))
-        Cl = Cl = this.Parent.Parent.BackColor;
+        Cl = this.Parent.Parent.BackColor;
       return Cl;
     }
     private void ZenginMetinTasarla()       // Zengin metin alanını olayla ilgili mesajlar(Aktarılanlar, Özet bilgi vs...) için tasarlar
@@ -118,9 +118,9 @@ namespace Enflasyon
       for (int i = 0; i < Olay.Yevmiye.Length; i++)
       {
         String Nmr = Olay.Yevmiye[i].YNo;
-        int I = (int)Gr.MeasureString(Nmr, YFnt).Width;
-        if (I > Gn)
-          Gn = I;
+        int Genişlik = (int)Gr.MeasureString(Nmr, YFnt).Width;
+        if (Genişlik > Gn)
+          Gn = Genişlik;
       }
       Gr.Dispose();
       return Gn;
@@ -251,7 +251,7 @@ namespace Enflasyon
         Boy += S.Kivrim.Length * 15;
       KutulariCiz(Gr, DKonum, false, Boy);
 
-      string Txt = Enflasyon.YevMadde.HesapAdiÖğren(S.Hesap, true);
+      string Txt = HesapAdiÖğren(S.Hesap, true);
       if (S.Aktif)
       {
         YSol = SMarj + YnEn;
@@ -523,7 +523,7 @@ namespace Enflasyon
           No++;
           S[No].Tip = 1;                  // Hesap Satırı...
           S[No].Aktif = St.Aktif;
-          S[No].Metin = Enflasyon.YevMadde.HesapAdiÖğren(St.Hesap, true);
+          S[No].Metin = HesapAdiÖğren(St.Hesap, true);
           if (St.Aktif)
           {
             S[No].Rakam_B = St.Rakam;     // Aktif hesap (Borç)...
