@@ -40,15 +40,15 @@ public class Ex_Grid : DataGridView
     /// </summary>
     public void VerileriGöster(string[,] Veri)
     {
-        var x = Veri.GetLength(0);
-        var Sütun = Veri.GetLength(1);
+        var SatirSayisi = Veri.GetLength(0);
+        var SütunSayisi = Veri.GetLength(1);
 
         Rows.Clear();
-        if (x > 0) {
-            RowCount = ReadOnly ? x : x + 1;
-            for (int Satir = 0; Satir < x; Satir++)
+        if (SatirSayisi > 0) {
+            RowCount = ReadOnly ? SatirSayisi : SatirSayisi + 1;
+            for (int Satir = 0; Satir < SatirSayisi; Satir++)
             {
-                for (int Kolon = 0; Kolon < Sütun; Kolon++)
+                for (int Kolon = 0; Kolon < SütunSayisi; Kolon++)
                 {
                     DeğerFormatla(Kolon, Satir, Veri[Satir, Kolon]);
                 }
@@ -60,24 +60,24 @@ public class Ex_Grid : DataGridView
     /// Reads the text that VerileriÖğren produces: each cell is followed by a tab and each row by
     /// '\r'. For example, "a\tb\t\r" splits into ["a\tb\t", ""], which gives 2 columns (3 tab
     /// pieces minus the trailing empty one). The last '\r' piece is empty, so the loop stops one
-    /// short of s1.Length.
+    /// short of Satirlar.Length.
     /// </summary>
     public void VerileriYerleştir(string Veri)
     {
         Rows.Clear();
         if (!string.IsNullOrEmpty(Veri))
         {
-            var s1 = Veri.Split('\r');
-            var x = s1[0].Split('\t').Length - 1;
-            ColumnCount = x;
-            RowCount = s1.Length;
+            var Satirlar = Veri.Split('\r');
+            var KolonSayisi = Satirlar[0].Split('\t').Length - 1;
+            ColumnCount = KolonSayisi;
+            RowCount = Satirlar.Length;
             // In read-only mode the row count is one less, which drops the row slot for the empty
             // piece after the final '\r'.
             if (ReadOnly) RowCount--;
-            for (int y = 0; y < s1.Length - 1; y++)
+            for (int y = 0; y < Satirlar.Length - 1; y++)
             {
-                var s2 = s1[y].Split('\t');
-                for (int z = 0; z < x; z++) DeğerFormatla(z, y, s2[z]);
+                var Hücreler = Satirlar[y].Split('\t');
+                for (int z = 0; z < KolonSayisi; z++) DeğerFormatla(z, y, Hücreler[z]);
             }
         }
     }
@@ -146,8 +146,7 @@ public class Ex_Grid : DataGridView
     {
         ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
         if (Tümünü) SelectAll();
-        DataObject d = GetClipboardContent();
-        Clipboard.SetDataObject(d);
+        Clipboard.SetDataObject(GetClipboardContent());
     }
 
     public void SeçimiExceleVer (string SayfaAd)
@@ -168,19 +167,19 @@ public class Ex_Grid : DataGridView
     {
         ClsExcel.Aç("");
         ClsExcel.SayfaAdiDeğiştir(1, SayfaAd);
-        var s1 = Columns.Count;
-        var s2 = Rows.Count;
+        var KolonSayisi = Columns.Count;
+        var SatirSayisi = Rows.Count;
         // In an editable grid the last row is the new-row placeholder and is not exported.
-        if (!ReadOnly) s2--;
-        string s11 = ClsExcel.SütunHarfi(s1);
+        if (!ReadOnly) SatirSayisi--;
+        string SonKolonHarfi = ClsExcel.SütunHarfi(KolonSayisi);
 
         if (Süreç != null)
         {
             Süreç.Visible = true;
-            Süreç.Maximum = s2;
+            Süreç.Maximum = SatirSayisi;
         }
 
-        for (int Satir = 0; Satir < s2; Satir++)
+        for (int Satir = 0; Satir < SatirSayisi; Satir++)
         {
             if (Süreç != null)
             {
@@ -188,29 +187,29 @@ public class Ex_Grid : DataGridView
                 Application.DoEvents();
             }
 
-            for (int Kolon = 0; Kolon < s1; Kolon++)
+            for (int Kolon = 0; Kolon < KolonSayisi; Kolon++)
             {
                 if (this[Kolon,Satir].Value != null)
                 {
-                    var s3 = this[Kolon, Satir].Value.ToString();
-                    if (!string.IsNullOrEmpty(s3))
+                    var Metin = this[Kolon, Satir].Value.ToString();
+                    if (!string.IsNullOrEmpty(Metin))
                     {
                         // Every non-empty cell is first written as a number. The Tag switch below
                         // then overwrites dates and text cells with the raw string.
-                        ClsExcel.xlSheet.Range[ClsExcel.SütunHarfi(Kolon+1) + (Satir + 2).ToString(), Type.Missing].Value2 = Genel.RakamDeğeri(s3);
-                        var s4 = "Metin";
-                        if (Columns[Kolon].Tag != null) s4 = Columns[Kolon].Tag.ToString();
-                        switch (s4)
+                        ClsExcel.xlSheet.Range[ClsExcel.SütunHarfi(Kolon+1) + (Satir + 2).ToString(), Type.Missing].Value2 = Genel.RakamDeğeri(Metin);
+                        var Biçim = "Metin";
+                        if (Columns[Kolon].Tag != null) Biçim = Columns[Kolon].Tag.ToString();
+                        switch (Biçim)
                         {
                             case "Dönem":
                             case "Para":
-                                ClsExcel.xlSheet.Range[ClsExcel.SütunHarfi(Kolon+1) + (Satir + 2).ToString(), Type.Missing].Value2 = Genel.RakamDeğeri(s3);
+                                ClsExcel.xlSheet.Range[ClsExcel.SütunHarfi(Kolon+1) + (Satir + 2).ToString(), Type.Missing].Value2 = Genel.RakamDeğeri(Metin);
                                 break;
                             case "Tarih":
-                                ClsExcel.xlSheet.Range[ClsExcel.SütunHarfi(Kolon+1) + (Satir + 2).ToString(), Type.Missing].Value2 = s3;
+                                ClsExcel.xlSheet.Range[ClsExcel.SütunHarfi(Kolon+1) + (Satir + 2).ToString(), Type.Missing].Value2 = Metin;
                                 break;
                             default:
-                                ClsExcel.xlSheet.Range[ClsExcel.SütunHarfi(Kolon+1) + (Satir + 2).ToString(), Type.Missing].Value2 = s3;
+                                ClsExcel.xlSheet.Range[ClsExcel.SütunHarfi(Kolon+1) + (Satir + 2).ToString(), Type.Missing].Value2 = Metin;
                                 break;
                         }
                     }
@@ -219,12 +218,12 @@ public class Ex_Grid : DataGridView
         }
 
 
-        for (int Kolon = 0; Kolon < s1; Kolon++)
+        for (int Kolon = 0; Kolon < KolonSayisi; Kolon++)
         {
             ClsExcel.xlSheet.Range[ClsExcel.SütunHarfi(Kolon+1) + "1", Type.Missing].Value2 = Columns[Kolon].HeaderText;
-            var s2x = "Metin";
-            if (Columns[Kolon].Tag != null) s2x = Columns[Kolon].Tag.ToString();
-            switch (s2x)
+            var Biçim = "Metin";
+            if (Columns[Kolon].Tag != null) Biçim = Columns[Kolon].Tag.ToString();
+            switch (Biçim)
             {
                 case "Para":
                     ClsExcel.SayiFormatla(ClsExcel.SütunHarfi(Kolon+1), "#.##0,00");
@@ -232,13 +231,13 @@ public class Ex_Grid : DataGridView
             }
         }
 
-        ClsExcel.HücreOrtala("A1:" + s11 + "1");
-        ClsExcel.EnUygunGenişlik("A:" + s11);
-        // Borders cover the header plus s2 data rows. With 10 data rows the range is
+        ClsExcel.HücreOrtala("A1:" + SonKolonHarfi + "1");
+        ClsExcel.EnUygunGenişlik("A:" + SonKolonHarfi);
+        // Borders cover the header plus SatirSayisi data rows. With 10 data rows the range is
         // "A1:<last>11".
-        ClsExcel.KenarÇizgileri("A1:" + s11 + (s2 + 1).ToString(), false, true);
+        ClsExcel.KenarÇizgileri("A1:" + SonKolonHarfi + (SatirSayisi + 1).ToString(), false, true);
         ClsExcel.BölmeleriDondur("A2");
-        ClsExcel.Renklendir("A1:" + s11 + "1", ClsExcel.RenkÖğren("Yeşil-1"));
+        ClsExcel.Renklendir("A1:" + SonKolonHarfi + "1", ClsExcel.RenkÖğren("Yeşil-1"));
         ClsExcel.Göster();
         ClsExcel.Konumlan("A2");
 
@@ -355,11 +354,11 @@ public class Ex_Grid : DataGridView
                     e.SortResult = -1;
                 break;
             default:
-                string s1 = "";
-                if (e.CellValue2 != null) s1 = e.CellValue2.ToString();
-                string s2 = "";
-                if (e.CellValue1 != null) s2 = e.CellValue1.ToString();
-                e.SortResult = string.Compare(s2, s1);
+                string Metin2 = "";
+                if (e.CellValue2 != null) Metin2 = e.CellValue2.ToString();
+                string Metin1 = "";
+                if (e.CellValue1 != null) Metin1 = e.CellValue1.ToString();
+                e.SortResult = string.Compare(Metin1, Metin2);
                 break;
         }
         e.Handled = true;
@@ -405,8 +404,7 @@ public class Ex_Grid : DataGridView
     /// </summary>
     void DeğerFormatla(int Kolon, int Satir, object Değer)
     {
-        object DeğerX = null;
-        DeğerX = Değer;
+        object DeğerX = Değer;
         if (Columns[Kolon].Tag != null)
         {
             switch (Columns[Kolon].Tag.ToString())
@@ -467,8 +465,7 @@ public class Ex_Grid : DataGridView
                 Font f = DefaultCellStyle.Font;
                 float w = e.RowBounds.Location.X + (RowHeadersWidth - e.Graphics.MeasureString(x, f).Width) - 4;
                 float h = e.RowBounds.Location.Y + (e.RowBounds.Height - e.Graphics.MeasureString(x, f).Height) / 2;
-                Color c = Color.DarkBlue;
-                using (SolidBrush Fırça = new SolidBrush(c)) e.Graphics.DrawString(x, f, Fırça, w, h);
+                using (SolidBrush Fırça = new SolidBrush(Color.DarkBlue)) e.Graphics.DrawString(x, f, Fırça, w, h);
             }
         }
     }
@@ -737,24 +734,23 @@ public class Ex_Grid : DataGridView
     /// </summary>
     public void MnYapiştir_Click(object sender, EventArgs e)
     {
-        var s1 = Clipboard.GetText();
-        var s2 = s1.Split('\r');
-        if (s2.Length > 1)
+        var Satirlar = Clipboard.GetText().Split('\r');
+        if (Satirlar.Length > 1)
         {
             int Satir = CurrentCell.RowIndex;
             int Kolon = CurrentCell.ColumnIndex;
-            if (RowCount < Satir + s2.Length) RowCount = Satir + s2.Length;
-            for (int x = 0; x < s2.Length; x++)
+            if (RowCount < Satir + Satirlar.Length) RowCount = Satir + Satirlar.Length;
+            for (int x = 0; x < Satirlar.Length; x++)
             {
-                var temp = s2[x].Split('\t');
-                for (int y = 0; y < temp.Length; y++)
+                var Hücreler = Satirlar[x].Split('\t');
+                for (int y = 0; y < Hücreler.Length; y++)
                 {
                     if (y + Kolon < ColumnCount)
                     {
                         // Clipboard lines end in "\r\n", so after splitting on '\r' each later
                         // line begins with '\n', which is removed here.
-                        if (temp[y].StartsWith('\n'.ToString())) temp[y] = temp[y].Substring(1);
-                        DeğerFormatla(y + Kolon, Satir + x, temp[y]);
+                        if (Hücreler[y].StartsWith('\n'.ToString())) Hücreler[y] = Hücreler[y].Substring(1);
+                        DeğerFormatla(y + Kolon, Satir + x, Hücreler[y]);
                     }
                 }
             }
