@@ -226,7 +226,7 @@ public partial class FrmVeri
         Yükleniyor = true;
         Enf_Düz._BlHs B = Ana.BlHs[AktifHs];
         bool Amort = DetayPaneli().Equals(Pnl_Amort);
-        bool Gnl = DetayPaneli().Equals(Pnl_Genel);
+        bool GenelPanel = DetayPaneli().Equals(Pnl_Genel);
         LblHs.Text = YevMadde.HesapAdiÖğren(B.Hs);
         Lbl_Yardim.Text = B.Hs + " Hs. Yardımı";
         Txt_Oz1.Text = Genel.RakamYaz(B.Rakam[DnmKonum], true);
@@ -235,9 +235,9 @@ public partial class FrmVeri
         if (B.Elle == null) Ana.BlHs[AktifHs].Elle = new bool[B.Rakam.Length];
         Chk_Elle.Checked = Ana.BlHs[AktifHs].Elle[DnmKonum];
         Chk_Kontrolsüz.Checked = false;
-        BtnNakil.Visible = Gnl;
+        BtnNakil.Visible = GenelPanel;
         BtnTemizle.Visible = !Amort;
-        Lbl_Önceden.Visible = Gnl || B.Atik;
+        Lbl_Önceden.Visible = GenelPanel || B.Atik;
         Lbl_Içeri.Visible = Lbl_Önceden.Visible;
         Lbl_Dişari.Visible = Lbl_Önceden.Visible;
         Yükleniyor = false;
